@@ -1,0 +1,16 @@
+using System;
+
+public class TrimmedNamedArgumentException : ArgumentException
+{
+	internal TrimmedNamedArgumentException(string a) : base(a, StringDecryptor.DecryptString378("I2V5"))
+	{
+	}
+
+	public override string StackTrace
+	{
+		get
+		{
+			return ReflectionUtil.TrimStackTrace(base.StackTrace);
+		}
+	}
+}

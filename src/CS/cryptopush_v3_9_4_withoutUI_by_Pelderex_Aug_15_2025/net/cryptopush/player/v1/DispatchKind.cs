@@ -1,0 +1,9 @@
+public enum DispatchKind
+{
+    Start,
+    Stop,
+    Pause,
+    Resume,
+    Flush,
+    Reset
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IColorEncoder
+{
+    dv Encode(Color32[] pixels, int width, int height);
+}

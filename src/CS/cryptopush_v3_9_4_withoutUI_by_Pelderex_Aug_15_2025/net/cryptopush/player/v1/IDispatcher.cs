@@ -1,0 +1,4 @@
+public interface IDispatcher
+{
+    void Dispatch(DispatchKind evt, object source, object payload = null);
+}
