@@ -60,4 +60,36 @@ internal class ParserFacade
     {
         return settings.bdf();
     }
+
+    internal JsonValue ww()
+    {
+        char ag = reader.ReadNonWhitespace();
+        if (ag == '{')
+        {
+            return JSON.ParseObject(this);
+        }
+        if (ag == '[')
+        {
+            return JArray.ParseArray(this, false);
+        }
+        if (ag == '"')
+        {
+            return JString.ParseString(this);
+        }
+        if (ag == '-' || (ag >= '0' && ag <= '9'))
+        {
+            reader.Rewind();
+            return JNumber.ParseNumber(this);
+        }
+        if (ag == 't' || ag == 'f' || ag == 'n')
+        {
+            reader.Rewind();
+            string ah = ag == 't' ? StringDecryptor.DecryptString365("dHJ1ZQ==") : ag == 'f' ? StringDecryptor.DecryptString365("ZmFsc2U=") : StringDecryptor.DecryptString365("bnVsbA==");
+            if (reader.ReadExpected(ah))
+            {
+                return ag == 'n' ? (JsonValue)new JNull() : new JBoolean(ag == 't');
+            }
+        }
+        throw JsonParseException.CreateWithContext(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + reader.GetTextFrom(reader.GetPosition() - 1) + StringDecryptor.DecryptString422("XiwgZXhwZWN0ZWQgYSB2YWx1ZQ=="), this);
+    }
 }

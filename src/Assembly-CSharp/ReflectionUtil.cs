@@ -1,6 +1,9 @@
 using UnityEngine;
 using System;
+using System.Collections;
+using System.Globalization;
 using System.Reflection;
+using Leguar.TotalJSON;
 
 internal class ReflectionUtil
 {
@@ -17,11 +20,78 @@ internal class ReflectionUtil
 		return false;
 	}
 
+	internal static JsonValue wk(object a)
+	{
+		if (a == null)
+		{
+			return new JNull();
+		}
+		if (a is JsonValue)
+		{
+			return (JsonValue)a;
+		}
+		if (a is string)
+		{
+			return new JString((string)a);
+		}
+		if (a is bool)
+		{
+			return new JBoolean((bool)a);
+		}
+		if (a is int || a is long || a is float || a is double || a is decimal)
+		{
+			return new JNumber(((IFormattable)a).ToString(null, CultureInfo.InvariantCulture));
+		}
+		return null;
+	}
+
+	internal static JsonValue wl(object a, FlagHolder b)
+	{
+		JsonValue value = wk(a);
+		if (value != null)
+		{
+			return value;
+		}
+		if (a is IList)
+		{
+			JArray array = new JArray();
+			foreach (object item in (IList)a)
+			{
+				JsonValue itemValue = wl(item, b);
+				if (itemValue == null)
+				{
+					return null;
+				}
+				array.Add(itemValue);
+			}
+			return array;
+		}
+		Type type = a.GetType();
+		if (type.IsPrimitive || type.IsEnum)
+		{
+			return null;
+		}
+		JSON json = new JSON();
+		foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+		{
+			if (IsSerializableField(field))
+			{
+				JsonValue fieldValue = wl(field.GetValue(a), b);
+				if (fieldValue == null)
+				{
+					return null;
+				}
+				json.Add(field.Name, fieldValue);
+			}
+		}
+		return json;
+	}
+
 	internal static string FormatLabel(string a, string b)
 	{
 		if (a != null)
 		{
-			return StringDecryptor.DecryptString363("tS0g") + b + StringDecryptor.DecryptString363("") + a + StringDecryptor.DecryptString363("tw==");
+			return StringDecryptor.DecryptString363("tS0g") + b + StringDecryptor.DecryptString363("tUlEICI=") + a + StringDecryptor.DecryptString363("tw==");
 		}
 		return string.Empty;
 	}
@@ -55,7 +125,7 @@ internal class ReflectionUtil
 
 	private static bool IsInternalFrame(string a)
 	{
-		int num = a.IndexOf(StringDecryptor.DecryptString364(""));
+		int num = a.IndexOf(StringDecryptor.DecryptString364("TGVndWFyLlRvdGFsSlNPTi4="));
 		if (num < 0)
 		{
 			return false;

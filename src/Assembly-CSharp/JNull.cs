@@ -1,0 +1,31 @@
+using System;
+
+namespace Leguar.TotalJSON
+{
+	public class JNull : JsonValue
+	{
+		public override bool Equals(object obj)
+		{
+			return obj is JNull;
+		}
+
+		public override int GetHashCode()
+		{
+			return 109;
+		}
+
+		internal override void WriteTo(IndentedWriter w)
+		{
+			w.AppendString(StringDecryptor.DecryptString365("bnVsbA=="));
+		}
+
+		internal override object ConvertTo(Type type, string fullName, ParseOptions options)
+		{
+			if (type.IsValueType)
+			{
+				throw ReflectionArgumentException.CreateConversionError(this, type, fullName);
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace Leguar.TotalJSON
+{
+	public class ParseOptions
+	{
+	}
+}

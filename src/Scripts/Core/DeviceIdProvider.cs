@@ -1,0 +1,9 @@
+using System;
+
+public class DeviceIdProvider
+{
+    public string GetDeviceId()
+    {
+        return Environment.MachineName;
+    }
+}

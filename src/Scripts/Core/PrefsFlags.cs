@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public static class PrefsFlags
+{
+    public static bool GetFlag(string a)
+    {
+        return PlayerPrefs.GetInt(a, 0) == 1;
+    }
+}

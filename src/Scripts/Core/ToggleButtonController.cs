@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ToggleButtonController : MonoBehaviour
+{
+    public void SetVisible(bool visible)
+    {
+        gameObject.SetActive(visible);
+    }
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class f : MonoBehaviour
+{
+    public Spawner Grid;
+    public GameObject NumberTemplate;
+    List<Text> numbers = new List<Text>();
+
+    public void e()
+    {
+        for (int i = 0; i < 90; i++)
+        {
+            Text number = Grid.SpawnChild(NumberTemplate).GetComponent<Text>();
+            number.text = (i + 1).ToString();
+            numbers.Add(number);
+        }
+    }
+
+    public void g()
+    {
+        foreach (Text number in numbers)
+        {
+            number.color = Color.white;
+        }
+    }
+
+    public void ac(int i)
+    {
+        numbers[i].color = Color.red;
+    }
+}

@@ -1,0 +1,10 @@
+// A stand-in for the Unity engine: marks a private field as saved with its object.
+using System;
+
+namespace UnityEngine
+{
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class SerializeField : Attribute
+    {
+    }
+}

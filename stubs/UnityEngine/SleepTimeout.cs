@@ -1,0 +1,8 @@
+// A stand-in for the Unity engine: the values of Screen.sleepTimeout.
+namespace UnityEngine
+{
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+}

@@ -1,0 +1,8 @@
+// A stand-in for the Unity engine: a UI image showing a sprite.
+namespace UnityEngine.UI
+{
+    public class Image : Graphic
+    {
+        public Sprite sprite { get; set; }
+    }
+}

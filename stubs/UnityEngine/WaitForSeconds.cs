@@ -1,0 +1,13 @@
+// A stand-in for the Unity engine: a coroutine wait of some seconds of virtual time.
+namespace UnityEngine
+{
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float seconds;
+
+        public WaitForSeconds(float seconds)
+        {
+            this.seconds = seconds;
+        }
+    }
+}
