@@ -2080,6 +2080,8 @@ public partial class BingoManager : MonoBehaviour
         else
         {
             gameStage = 1;
+            prize1Awarded = true;
+            currentPrize = 0;
         }
         drawnHistory.Clear();
         if (roundCards.Count == 0)
