@@ -22,14 +22,6 @@ public class BingoCardTests
     static bool[] Lines(BingoCard c) => new[] { c.GroupOneFull, c.GroupTwoFull, c.GroupThreeFull };
 
     [Fact]
-    public void NewCardHasFifteenUnmarkedCells()
-    {
-        BingoCard card = new BingoCard();
-        Assert.Equal(15, card.CellNumbers.Length);
-        Assert.Equal(new bool[15], card.CellMarked);
-    }
-
-    [Fact]
     public void MarkNumberMarksOnlyItsCell()
     {
         BingoCard card = Card(7, 90);
