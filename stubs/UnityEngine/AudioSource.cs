@@ -3,8 +3,6 @@ namespace UnityEngine
 {
     public sealed class AudioSource : Behaviour
     {
-        public AudioClip clip { get; set; }
-
         public void Play()
         {
         }

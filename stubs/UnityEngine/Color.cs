@@ -1,6 +1,4 @@
 // A stand-in for the Unity engine: an RGBA colour with float components.
-using System.Globalization;
-
 namespace UnityEngine
 {
     public struct Color
@@ -65,11 +63,6 @@ namespace UnityEngine
         public override int GetHashCode()
         {
             return (r, g, b, a).GetHashCode();
-        }
-
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
         }
     }
 }

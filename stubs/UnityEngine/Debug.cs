@@ -10,11 +10,6 @@ namespace UnityEngine
             Write(message);
         }
 
-        public static void LogWarning(object message)
-        {
-            Write(message);
-        }
-
         public static void LogError(object message)
         {
             Write(message);

@@ -1,6 +1,4 @@
 // A stand-in for the Unity engine: a rotation, kept as its Euler angles.
-using System.Globalization;
-
 namespace UnityEngine
 {
     public struct Quaternion
@@ -18,22 +16,11 @@ namespace UnityEngine
             set { angles = value; }
         }
 
-        public static Quaternion Euler(float x, float y, float z)
-        {
-            return Euler(new Vector3(x, y, z));
-        }
-
         public static Quaternion Euler(Vector3 euler)
         {
             Quaternion rotation = new Quaternion();
             rotation.angles = euler;
             return rotation;
-        }
-
-        public override string ToString()
-        {
-            Vector3 e = eulerAngles;
-            return string.Format(CultureInfo.InvariantCulture, "Euler({0:F1}, {1:F1}, {2:F1})", e.x, e.y, e.z);
         }
 
         internal static Vector3 Normalize(Vector3 euler)

@@ -1,6 +1,4 @@
 // A stand-in for the Unity engine: a point or direction in space.
-using System.Globalization;
-
 namespace UnityEngine
 {
     public struct Vector3
@@ -44,11 +42,6 @@ namespace UnityEngine
         public static Vector3 operator *(float d, Vector3 a)
         {
             return new Vector3(a.x * d, a.y * d, a.z * d);
-        }
-
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z);
         }
     }
 }
