@@ -163,9 +163,6 @@ public class Scene
             switch (w[0])
             {
                 case "login":
-                    PlayerPrefs.SetString("login", w[1]);
-                    PlayerPrefs.SetString("senha", w[2]);
-                    PlayerPrefs.SetInt("lembrar", 1);
                     m.Login(w[1], w[2], string.Empty, string.Empty);
                     break;
                 case "buy":

@@ -21,7 +21,7 @@ public class JsonTypeException : ArgumentException
 	}
 
 	internal JsonTypeException(string message, object obj, string paramName)
-		: base(message + StringDecryptor.DecryptString389("LCBvYmplY3QgdHlwZTog") + obj.GetType(), paramName)
+		: base(message + StringDecryptor.DecryptString389("") + obj.GetType(), paramName)
 	{
 	}
 }

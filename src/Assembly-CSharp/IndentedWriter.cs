@@ -110,7 +110,7 @@ internal class IndentedWriter
         {
             return StringDecryptor.DecryptString361("+wo=");
         }
-        UnityEngine.Debug.LogError(StringDecryptor.DecryptString361("o25rbm93biBXcml0ZU9wdGlvbnMuRm9ybWF0TW9kZQ=="));
+        UnityEngine.Debug.LogError(StringDecryptor.DecryptString361(""));
         return Environment.NewLine;
     }
 

@@ -4,7 +4,7 @@ public class IndexedCastException : TrimmedInvalidCastException
 	{
 	}
 
-	internal IndexedCastException(int a, string b) : base(StringDecryptor.DecryptString380("l2FuIG5vdCBnZXQgaXRlbSBhdCBpbmRleCA=") + a + StringDecryptor.DecryptString380("9GFzIA==") + b + StringDecryptor.DecryptString380("+CBpdGVtIGlzIG51bGw="))
+	internal IndexedCastException(int a, string b) : base(StringDecryptor.DecryptString380("") + a + StringDecryptor.DecryptString380("9GFzIA==") + b + StringDecryptor.DecryptString380(""))
 	{
 	}
 

@@ -28,7 +28,7 @@ namespace Leguar.TotalJSON
 
 		internal override void WriteTo(IndentedWriter w)
 		{
-			w.AppendString(value ? StringDecryptor.DecryptString365("dHJ1ZQ==") : StringDecryptor.DecryptString365("ZmFsc2U="));
+			w.AppendString(value ? "true" : "false");
 		}
 
 		internal override object ConvertTo(Type type, string fullName, ParseOptions options)

@@ -16,7 +16,7 @@ namespace Leguar.TotalJSON
 
 		internal override void WriteTo(IndentedWriter w)
 		{
-			w.AppendString(StringDecryptor.DecryptString365("bnVsbA=="));
+			w.AppendString("null");
 		}
 
 		internal override object ConvertTo(Type type, string fullName, ParseOptions options)

@@ -14,12 +14,12 @@ namespace Leguar.TotalJSON
 
 		public int ToInt32()
 		{
-			return (int)ToIntegral(StringDecryptor.DecryptString410("aW50"), int.MinValue, int.MaxValue);
+			return (int)ToIntegral("int", int.MinValue, int.MaxValue);
 		}
 
 		public long ToInt64()
 		{
-			return (long)ToIntegral(StringDecryptor.DecryptString411("bG9uZw=="), long.MinValue, long.MaxValue);
+			return (long)ToIntegral("long", long.MinValue, long.MaxValue);
 		}
 
 		public float ToSingle()
@@ -105,7 +105,7 @@ namespace Leguar.TotalJSON
 			double value;
 			if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
 			{
-				throw JsonParseException.CreateWithContext(StringDecryptor.DecryptString422("MG52YWxpZCBudW1iZXIgJw==") + text + StringDecryptor.DecryptString422("Xg=="), parser);
+				throw JsonParseException.CreateWithContext("Not a JSON number: " + text, parser);
 			}
 			return new JNumber(text);
 		}

@@ -121,7 +121,7 @@ namespace Leguar.TotalJSON
 				{
 					throw ReflectionArgumentException.CreateFieldNotFound(pair.Key, type);
 				}
-				field.SetValue(obj, pair.Value.ConvertTo(field.FieldType, fullName + StringDecryptor.DecryptString424("Aw==") + pair.Key, options));
+				field.SetValue(obj, pair.Value.ConvertTo(field.FieldType, fullName + "." + pair.Key, options));
 			}
 			return obj;
 		}
@@ -155,7 +155,7 @@ namespace Leguar.TotalJSON
 				}
 				ch = reader.ReadNonWhitespace();
 			}
-			throw JsonParseException.CreateWithContext(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + ch + StringDecryptor.DecryptString422("XiBpbiBvYmplY3Q="), parser);
+			throw JsonParseException.CreateWithContext("JSON object has " + ch + " where a key, ':', ',' or '}' belongs", parser);
 		}
 	}
 }

@@ -43,7 +43,7 @@ namespace Leguar.TotalJSON
 				w.AppendChar(escape);
 				if (escape == 'u')
 				{
-					w.AppendString(((int)ch).ToString(StringDecryptor.DecryptString360("KzQ=")));
+					w.AppendString(((int)ch).ToString("x4"));
 				}
 			}
 			w.AppendChar('"');
@@ -105,7 +105,7 @@ namespace Leguar.TotalJSON
 					}
 					break;
 			}
-			throw JsonParseException.CreateWithContext(StringDecryptor.DecryptString422("MG52YWxpZCBlc2NhcGUgJ1w=") + reader.GetTextFrom(start) + StringDecryptor.DecryptString422("Xg=="), parser);
+			throw JsonParseException.CreateWithContext("Not a JSON escape: \\" + reader.GetTextFrom(start), parser);
 		}
 	}
 }

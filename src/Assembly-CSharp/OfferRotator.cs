@@ -41,9 +41,9 @@ public class OfferRotator : MonoBehaviour
         Faces[0].SetActive(true);
         Faces[1].SetActive(false);
 
-        CancelInvoke(StringDecryptor.DecryptString357("e3JvY2E="));
-        Invoke(StringDecryptor.DecryptString357("e3JvY2E="), SwitchInterval);
-        Invoke(StringDecryptor.DecryptString357("fGhvd09mZXJ0YQ=="), SwitchInterval * 2);
+        CancelInvoke(StringDecryptor.DecryptString357(""));
+        Invoke(StringDecryptor.DecryptString357(""), SwitchInterval);
+        Invoke(StringDecryptor.DecryptString357(""), SwitchInterval * 2);
 
         if (offerIndex + 1 < offers.Count)
             offerIndex++;
@@ -82,8 +82,8 @@ public class OfferRotator : MonoBehaviour
     public void deInit()
     {
         StopAllCoroutines();
-        CancelInvoke(StringDecryptor.DecryptString358("dHJvY2E="));
-        CancelInvoke(StringDecryptor.DecryptString358("c2hvd09mZXJ0YQ=="));
+        CancelInvoke(StringDecryptor.DecryptString358(""));
+        CancelInvoke(StringDecryptor.DecryptString358(""));
         Container.SetActive(false);
     }
 
@@ -93,6 +93,6 @@ public class OfferRotator : MonoBehaviour
         Faces[1].SetActive(!Faces[1].activeSelf);
 
         if (Container.activeInHierarchy)
-            Invoke(StringDecryptor.DecryptString359("dHJvY2E="), SwitchInterval);
+            Invoke(StringDecryptor.DecryptString359(""), SwitchInterval);
     }
 }

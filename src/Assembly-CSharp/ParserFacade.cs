@@ -84,12 +84,12 @@ internal class ParserFacade
         if (ag == 't' || ag == 'f' || ag == 'n')
         {
             reader.Rewind();
-            string ah = ag == 't' ? StringDecryptor.DecryptString365("dHJ1ZQ==") : ag == 'f' ? StringDecryptor.DecryptString365("ZmFsc2U=") : StringDecryptor.DecryptString365("bnVsbA==");
+            string ah = ag == 't' ? "true" : ag == 'f' ? "false" : "null";
             if (reader.ReadExpected(ah))
             {
                 return ag == 'n' ? (JsonValue)new JNull() : new JBoolean(ag == 't');
             }
         }
-        throw JsonParseException.CreateWithContext(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + reader.GetTextFrom(reader.GetPosition() - 1) + StringDecryptor.DecryptString422("XiwgZXhwZWN0ZWQgYSB2YWx1ZQ=="), this);
+        throw JsonParseException.CreateWithContext("No JSON value starts with " + reader.GetTextFrom(reader.GetPosition() - 1), this);
     }
 }

@@ -123,7 +123,7 @@ internal class PositionalReader
 
     internal string DescribePosition()
     {
-        return StringDecryptor.DecryptString367("52luZSA=") + line + StringDecryptor.DecryptString367("pyBjb2x1bW4g") + column;
+        return StringDecryptor.DecryptString367("52luZSA=") + line + StringDecryptor.DecryptString367("") + column;
     }
 
     internal string GetContextAround(int a)

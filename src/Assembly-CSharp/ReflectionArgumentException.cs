@@ -48,13 +48,13 @@ public class ReflectionArgumentException : ArgumentException
 
 	internal static ReflectionArgumentException CreateConversionError(JsonValue a, Type b, string c)
 	{
-		string text = StringDecryptor.DecryptString371("LmFuIG5vdCBjb252ZXJ0IA==") + a.GetType() + StringDecryptor.DecryptString371("TXRvIHR5cGUgJw==") + b + StringDecryptor.DecryptString371("Sg==") + FieldSuffix(c);
+		string text = StringDecryptor.DecryptString371("") + a.GetType() + StringDecryptor.DecryptString371("") + b + StringDecryptor.DecryptString371("Sg==") + FieldSuffix(c);
 		return new ReflectionArgumentException(text);
 	}
 
 	internal static ReflectionArgumentException CreateFieldNotFound(string a, Type b)
 	{
-		string text = StringDecryptor.DecryptString372("qWFuJ3QgZmluZCBmaWVsZCBuYW1lZCAn") + a + StringDecryptor.DecryptString372("zSBpbiB0eXBlICc=") + b + StringDecryptor.DecryptString372("zQ==");
+		string text = StringDecryptor.DecryptString372("qWFuJ3QgZmluZCBmaWVsZCBuYW1lZCAn") + a + StringDecryptor.DecryptString372("") + b + StringDecryptor.DecryptString372("");
 		return new ReflectionArgumentException(text);
 	}
 

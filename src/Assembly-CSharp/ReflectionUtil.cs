@@ -91,7 +91,7 @@ internal class ReflectionUtil
 	{
 		if (a != null)
 		{
-			return StringDecryptor.DecryptString363("tS0g") + b + StringDecryptor.DecryptString363("tUlEICI=") + a + StringDecryptor.DecryptString363("tw==");
+			return StringDecryptor.DecryptString363("tS0g") + b + StringDecryptor.DecryptString363("") + a + StringDecryptor.DecryptString363("tw==");
 		}
 		return string.Empty;
 	}
@@ -125,7 +125,7 @@ internal class ReflectionUtil
 
 	private static bool IsInternalFrame(string a)
 	{
-		int num = a.IndexOf(StringDecryptor.DecryptString364("TGVndWFyLlRvdGFsSlNPTi4="));
+		int num = a.IndexOf(StringDecryptor.DecryptString364(""));
 		if (num < 0)
 		{
 			return false;

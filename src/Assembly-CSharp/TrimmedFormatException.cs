@@ -2,7 +2,7 @@ using System;
 
 public class TrimmedFormatException : FormatException
 {
-	internal TrimmedFormatException(string a, string b) : base(StringDecryptor.DecryptString375("Q2FuIG5vdCBjb252ZXJ0IG51bWJlciA=") + a + StringDecryptor.DecryptString375("IHRvIA==") + b)
+	internal TrimmedFormatException(string a, string b) : base(StringDecryptor.DecryptString375("") + a + StringDecryptor.DecryptString375("") + b)
 	{
 	}
 

@@ -7,7 +7,7 @@ public class TrimmedInvalidCastException : InvalidCastException
 	{
 	}
 
-	internal TrimmedInvalidCastException(int a, JsonValue b, string c) : base(StringDecryptor.DecryptString382("Q2FuIG5vdCBjYXN0IGl0ZW0gYXQgaW5kZXgg") + a + StringDecryptor.DecryptString382("IHRvIA==") + c + StringDecryptor.DecryptString382("LCBpdGVtIGlzIA==") + b.GetType())
+	internal TrimmedInvalidCastException(int a, JsonValue b, string c) : base(StringDecryptor.DecryptString382("") + a + StringDecryptor.DecryptString382("") + c + StringDecryptor.DecryptString382("") + b.GetType())
 	{
 	}
 

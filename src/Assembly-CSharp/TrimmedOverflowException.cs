@@ -2,7 +2,7 @@ using System;
 
 public class TrimmedOverflowException : OverflowException
 {
-	internal TrimmedOverflowException(string a, string b, string c, string d) : base(StringDecryptor.DecryptString377("bXVtYmVyIA==") + a + StringDecryptor.DecryptString377("A2lzIG91dCBvZiByYW5nZSBvZiA=") + b + StringDecryptor.DecryptString377("A1s=") + c + StringDecryptor.DecryptString377("DS4=") + d + StringDecryptor.DecryptString377("fg=="))
+	internal TrimmedOverflowException(string a, string b, string c, string d) : base(StringDecryptor.DecryptString377("") + a + StringDecryptor.DecryptString377("") + b + StringDecryptor.DecryptString377("") + c + StringDecryptor.DecryptString377("DS4=") + d + StringDecryptor.DecryptString377("fg=="))
 	{
 	}
 

@@ -90,7 +90,7 @@ public class WinnerBoard : MonoBehaviour
             }
         }
 
-        InvokeRepeating(StringDecryptor.DecryptString356("cHJveGltb0dhbmhhZG9y"), 5, 5);
+        InvokeRepeating(StringDecryptor.DecryptString356(""), 5, 5);
     }
 
     void proximoGanhador()

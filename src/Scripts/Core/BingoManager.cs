@@ -178,12 +178,12 @@ public partial class BingoManager : MonoBehaviour
 
     public void RequestLanguage()
     {
-        StartCoroutine(StringDecryptor.DecryptString61("bGFuZ3VhZ2U="));
+        StartCoroutine(StringDecryptor.DecryptString61(""));
     }
 
     IEnumerator language()
     {
-        string url = GlobalState.AuthToken + StringDecryptor.DecryptString45("hGRpb21h");
+        string url = GlobalState.AuthToken + StringDecryptor.DecryptString45("");
         WWW request = new WWW(url);
         yield return request;
 
@@ -208,21 +208,21 @@ public partial class BingoManager : MonoBehaviour
 
                 if (prizeMode == 0)
                 {
-                    prizeNameA = StringDecryptor.DecryptString45("r0lOR08=");
+                    prizeNameA = StringDecryptor.DecryptString45("");
                     prizeNameB = StringDecryptor.DecryptString45("pklOQQ==");
-                    prizeNameC = StringDecryptor.DecryptString45("vFVBRFJB");
+                    prizeNameC = StringDecryptor.DecryptString45("");
                 }
                 else if (prizeMode == 1)
                 {
-                    prizeNameA = StringDecryptor.DecryptString45("3sK6IFByw6ptaW8=");
-                    prizeNameB = StringDecryptor.DecryptString45("38K6IFByw6ptaW8=");
-                    prizeNameC = StringDecryptor.DecryptString45("3MK6IFByw6ptaW8=");
+                    prizeNameA = StringDecryptor.DecryptString45("");
+                    prizeNameB = StringDecryptor.DecryptString45("");
+                    prizeNameC = StringDecryptor.DecryptString45("");
                 }
                 else
                 {
                     prizeNameA = StringDecryptor.DecryptString45("r2luZ28=");
                     prizeNameB = StringDecryptor.DecryptString45("oWluaGE=");
-                    prizeNameC = StringDecryptor.DecryptString45("vHVhZHJh");
+                    prizeNameC = StringDecryptor.DecryptString45("");
                 }
                 prizeAmountLabels[0].text = prizeNameC.Replace(StringDecryptor.DecryptString45("3MK6IFA="), StringDecryptor.DecryptString45("vQ=="));
                 prizeAmountLabels[1].text = prizeNameB.Replace(StringDecryptor.DecryptString45("38K6IFA="), StringDecryptor.DecryptString45("vQ=="));
@@ -733,7 +733,7 @@ public partial class BingoManager : MonoBehaviour
         accumulatedPrize = 0f;
         totalPrizeText.text = string.Empty;
         prizeBoard.HideAll();
-        CancelInvoke(StringDecryptor.DecryptString67("B2lzY2FBY3VtdWxhZG8="));
+        CancelInvoke(StringDecryptor.DecryptString67(""));
         prizeFlasher.reset();
 
         if (replayActive)
@@ -790,7 +790,7 @@ public partial class BingoManager : MonoBehaviour
         GlobalState.Nickname = password;
         GlobalState.User = user;
         GlobalState.Currency = GlobalState.HashPlain(password + GlobalState.Nonce);
-        loginUrl = GlobalState.AuthToken + StringDecryptor.DecryptString69("7m9naW4/dW49") + user + StringDecryptor.DecryptString69("pHNpPQ==") + GlobalState.Currency + StringDecryptor.DecryptString69("pHY9") + GlobalState.ClientVersion + StringDecryptor.DecryptString69("pGRpZD0=") + GlobalState.Balance + StringDecryptor.DecryptString69("pHJ2PQ==") + reseller;
+        loginUrl = GlobalState.AuthToken + StringDecryptor.DecryptString69("") + user + StringDecryptor.DecryptString69("") + GlobalState.Currency + StringDecryptor.DecryptString69("pHY9") + GlobalState.ClientVersion + StringDecryptor.DecryptString69("") + GlobalState.Balance + StringDecryptor.DecryptString69("pHJ2PQ==") + reseller;
 
         StartCoroutine(doLogin());
     }
@@ -824,7 +824,7 @@ public partial class BingoManager : MonoBehaviour
     {
         bool roundClosed = false;
         bool hasBonus = false;
-        string url = GlobalState.AuthToken + StringDecryptor.DecryptString47("T29kYWRhPw==") + BuildAuthQuery();
+        string url = GlobalState.AuthToken + StringDecryptor.DecryptString47("") + BuildAuthQuery();
         Debug.Log(StringDecryptor.DecryptString47(""));
         WWW request = new WWW(url);
         yield return request;
@@ -845,7 +845,7 @@ public partial class BingoManager : MonoBehaviour
             progressBar.setValue(0f, string.Empty);
             int year, month, day, hour, minute, second;
 
-            if (response.Substring(0, 2) == StringDecryptor.DecryptString47("cks=") && !response.Contains(StringDecryptor.DecryptString47("e0VDSEFEQQ==")))
+            if (response.Substring(0, 2) == StringDecryptor.DecryptString47("cks=") && !response.Contains(StringDecryptor.DecryptString47("")))
             {
                 if (pieces.Length > 15 && pieces[15].Split('*').Length > 1)
                 {
@@ -866,9 +866,9 @@ public partial class BingoManager : MonoBehaviour
                 refreshCounter = 0;
                 ShowPurchaseButtons(true);
                 ballIndicator.SetOverlayFrame(0);
-                if (currentScreen != StringDecryptor.DecryptString47("TXJpbmNpcGFs"))
+                if (currentScreen != StringDecryptor.DecryptString47(""))
                 {
-                    currentScreen = StringDecryptor.DecryptString47("TXJpbmNpcGFs");
+                    currentScreen = StringDecryptor.DecryptString47("");
                 }
                 pieces = response.Split(StringDecryptor.DecryptString47("QQ==")[0]);
                 if (pieces[11] != null && pieces[10] != null && pieces[1] != null)
@@ -907,7 +907,7 @@ public partial class BingoManager : MonoBehaviour
                     countdownCurrent = nextRoundTime;
                     countdownTarget = roundStartTime;
                     clockTime = nextRoundTime;
-                    Invoke(StringDecryptor.DecryptString47("TXVsc2FIb3JhQ2VydGE="), 1f);
+                    Invoke(StringDecryptor.DecryptString47(""), 1f);
                     roundDateText = string.Concat(new object[] { day, StringDecryptor.DecryptString47("Eg=="), month, StringDecryptor.DecryptString47("Eg=="), year, StringDecryptor.DecryptString47("HQ=="), hour, StringDecryptor.DecryptString47("Bw=="), minute });
                     if (timerTicks > 4)
                     {
@@ -917,8 +917,8 @@ public partial class BingoManager : MonoBehaviour
                     {
                         FormatTimeRemaining(roundStartTime, roundEndTime, nextRoundTime, 0);
                     }
-                    CancelInvoke(StringDecryptor.DecryptString47("SWltZXJNb25pdG9y"));
-                    Invoke(StringDecryptor.DecryptString47("SWltZXJNb25pdG9y"), 0f);
+                    CancelInvoke(StringDecryptor.DecryptString47(""));
+                    Invoke(StringDecryptor.DecryptString47(""), 0f);
                 }
                 if (pieces.Length > 14)
                 {
@@ -1028,7 +1028,7 @@ public partial class BingoManager : MonoBehaviour
                     nextRoundTime = new DateTime(year, month, day, hour, minute, second);
                     clockTime = nextRoundTime;
 
-                    Invoke(StringDecryptor.DecryptString47("TXVsc2FIb3JhQ2VydGE="), 1f);
+                    Invoke(StringDecryptor.DecryptString47(""), 1f);
 
                     if (roundDateText == string.Empty)
                     {
@@ -1106,7 +1106,7 @@ public partial class BingoManager : MonoBehaviour
                     nextRoundTime = new DateTime(year, month, day, hour, minute, second);
                     clockTime = nextRoundTime;
 
-                    Invoke(StringDecryptor.DecryptString47("TXVsc2FIb3JhQ2VydGE="), 1f);
+                    Invoke(StringDecryptor.DecryptString47(""), 1f);
                     if (timerTicks > 4)
                     {
                         infoText.text = FormatTimeRemaining(roundStartTime, roundEndTime, nextRoundTime, 1);
@@ -1218,14 +1218,14 @@ public partial class BingoManager : MonoBehaviour
                 }
                 roundClosed = true;
                 infoText.text = StringDecryptor.DecryptString47("bkVNIFJPREFEQVM=");
-                if (currentScreen == StringDecryptor.DecryptString47("Tm9ydGVpbw=="))
+                if (currentScreen == StringDecryptor.DecryptString47(""))
                 {
-                    currentScreen = StringDecryptor.DecryptString47("TXJpbmNpcGFs");
+                    currentScreen = StringDecryptor.DecryptString47("");
                     roundCards.Clear();
                     cardIds.Clear();
                 }
             }
-            else if (response.Substring(0, 2) == StringDecryptor.DecryptString47("cks=") && response.Contains(StringDecryptor.DecryptString47("e0VDSEFEQQ==")))
+            else if (response.Substring(0, 2) == StringDecryptor.DecryptString47("cks=") && response.Contains(StringDecryptor.DecryptString47("")))
             {
                 infoText.text = StringDecryptor.DecryptString47("");
                 roundClosed = true;
@@ -1268,10 +1268,10 @@ public partial class BingoManager : MonoBehaviour
 
     void pulsaHoraCerta()
     {
-        CancelInvoke(StringDecryptor.DecryptString70("THVsc2FIb3JhQ2VydGE="));
+        CancelInvoke(StringDecryptor.DecryptString70(""));
         clockTime = clockTime.AddSeconds(1d);
         clockText.text = clockTime.Hour.ToString() + StringDecryptor.DecryptString70("Bg==") + clockTime.Minute.ToString(StringDecryptor.DecryptString70("DDA=")) + StringDecryptor.DecryptString70("Bg==") + clockTime.Second.ToString(StringDecryptor.DecryptString70("DDA="));
-        Invoke(StringDecryptor.DecryptString70("THVsc2FIb3JhQ2VydGE="), 1f);
+        Invoke(StringDecryptor.DecryptString70(""), 1f);
     }
 
     #endregion
@@ -1302,7 +1302,7 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator replay()
     {
-        string url = GlobalState.AuthToken + StringDecryptor.DecryptString49("EGVwbGF5P3JvZD0=") + userNameInput.text;
+        string url = GlobalState.AuthToken + StringDecryptor.DecryptString49("") + userNameInput.text;
         bool valid = true;
         WWW request = new WWW(url);
         yield return request;
@@ -1415,8 +1415,8 @@ public partial class BingoManager : MonoBehaviour
                 }
                 else
                 {
-                    response = StringDecryptor.DecryptString49("K05WQUxJREE=");
-                    alertDialog.ShowMessage(StringDecryptor.DecryptString49("ME9EQURBIElOVkFMSURB"));
+                    response = StringDecryptor.DecryptString49("");
+                    alertDialog.ShowMessage(StringDecryptor.DecryptString49(""));
                     infoText.text = StringDecryptor.DecryptString49("");
                     roundPanel.SetActive(false);
                     waitingPanel.SetActive(false);
@@ -1435,16 +1435,16 @@ public partial class BingoManager : MonoBehaviour
                 infoText.text = StringDecryptor.DecryptString49("");
             }
 
-            if (response.Contains(StringDecryptor.DecryptString49("K05WQUxJREE=")))
+            if (response.Contains(StringDecryptor.DecryptString49("")))
             {
                 roundPanel.SetActive(false);
-                alertDialog.ShowMessage(StringDecryptor.DecryptString49("ME9EQURBIElOVkFMSURB"));
+                alertDialog.ShowMessage(StringDecryptor.DecryptString49(""));
                 replayActive = false;
                 contagemTempo();
             }
-            else if (response.Contains(StringDecryptor.DecryptString49("MUVNIFJFR0lTVFJPUw==")))
+            else if (response.Contains(StringDecryptor.DecryptString49("")))
             {
-                alertDialog.ShowMessage(StringDecryptor.DecryptString49("MUVNIFJFR0lTVFJPUw=="));
+                alertDialog.ShowMessage(StringDecryptor.DecryptString49(""));
                 infoText.text = StringDecryptor.DecryptString49("");
                 roundPanel.SetActive(false);
                 waitingPanel.SetActive(false);
@@ -1554,7 +1554,7 @@ public partial class BingoManager : MonoBehaviour
 
     void RequestCards(string roundId)
     {
-        cardsUrl = GlobalState.AuthToken + StringDecryptor.DecryptString73("X2FydGVsYXM/bGFuZz0=") + GlobalState.Language + StringDecryptor.DecryptString73("GnJvZD0=") + roundId + StringDecryptor.DecryptString73("Gg==") + BuildAuthQuery();
+        cardsUrl = GlobalState.AuthToken + StringDecryptor.DecryptString73("") + GlobalState.Language + StringDecryptor.DecryptString73("") + roundId + StringDecryptor.DecryptString73("Gg==") + BuildAuthQuery();
         cardsRoundId = roundId;
         StartCoroutine(LoadCards());
     }
@@ -1575,9 +1575,9 @@ public partial class BingoManager : MonoBehaviour
         {
             return;
         }
-        if (!host.Contains(StringDecryptor.DecryptString74("jnR0cDovLw==")))
+        if (!host.Contains(StringDecryptor.DecryptString74("")))
         {
-            host = StringDecryptor.DecryptString74("jnR0cDovLw==") + host;
+            host = StringDecryptor.DecryptString74("") + host;
         }
         string[] dateParts = parts[7].Replace(StringDecryptor.DecryptString74("yQ=="), StringDecryptor.DecryptString74("yw==")).Split(' ')[0].Split('-');
         string[] timeParts = parts[7].Split(' ')[1].Split(':');
@@ -1602,14 +1602,14 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator ScheduleLogin(string host, string roundCode, string targetUrl, DateTime scheduledTime)
     {
-        string reseller = PlayerPrefs.GetString(StringDecryptor.DecryptString50("t2V2ZW5kYQ=="), string.Empty);
+        string reseller = PlayerPrefs.GetString(StringDecryptor.DecryptString50(""), string.Empty);
         if (reseller.Length > 0)
         {
             reseller = StringDecryptor.DecryptString50("43J2PQ==") + reseller;
         }
         GlobalState.Nickname = PlayerPrefs.GetString(StringDecryptor.DecryptString50("tmVuaGE="), StringDecryptor.DecryptString50("q29wYXNzeHg="));
         GlobalState.Currency = GlobalState.HashPlain(GlobalState.Nickname + GlobalState.Nonce);
-        string loginRequestUrl = string.Concat(new string[] { host, StringDecryptor.DecryptString50("qW9naW4/dW49"), PlayerPrefs.GetString(StringDecryptor.DecryptString50("qW9naW4="), StringDecryptor.DecryptString50("")), StringDecryptor.DecryptString50("43NpPQ=="), GlobalState.Currency, StringDecryptor.DecryptString50("43Y9"), GlobalState.ClientVersion, StringDecryptor.DecryptString50("42RpZD0="), GlobalState.Balance, reseller });
+        string loginRequestUrl = string.Concat(new string[] { host, StringDecryptor.DecryptString50(""), PlayerPrefs.GetString(StringDecryptor.DecryptString50("qW9naW4="), StringDecryptor.DecryptString50("")), StringDecryptor.DecryptString50("43NpPQ=="), GlobalState.Currency, StringDecryptor.DecryptString50("43Y9"), GlobalState.ClientVersion, StringDecryptor.DecryptString50("42RpZD0="), GlobalState.Balance, reseller });
         WWW loginRequest = new WWW(loginRequestUrl);
         yield return loginRequest;
 
@@ -1628,7 +1628,7 @@ public partial class BingoManager : MonoBehaviour
             if (loginParts[4] != GlobalState.ClientVersion)
             {
                 currentScreen = StringDecryptor.DecryptString50("s2Vyc2Fv");
-                loginStatusText.text = StringDecryptor.DecryptString50("k0VSU0FPIERFU0FUVUFMSVpBREE=");
+                loginStatusText.text = StringDecryptor.DecryptString50("");
                 infoText.text = StringDecryptor.DecryptString50("");
                 Debug.Log(StringDecryptor.DecryptString50("") + loginParts[4]);
             }
@@ -1644,7 +1644,7 @@ public partial class BingoManager : MonoBehaviour
                 loginPanel.SetActive(false);
                 loginStatusText.text = string.Empty;
                 gamePanel.SetActive(true);
-                currentScreen = StringDecryptor.DecryptString50("tXJpbmNpcGFs");
+                currentScreen = StringDecryptor.DecryptString50("");
                 serverTime = loginParts[5];
                 numberPool = loginParts[6].Split(StringDecryptor.DecryptString50("mg==")[0]);
                 GlobalState.RetryCount = int.Parse(loginParts[7]);
@@ -1660,7 +1660,7 @@ public partial class BingoManager : MonoBehaviour
             }
         }
 
-        string statusUrl = host + StringDecryptor.DecryptString50("t29kYWRhPw==") + BuildAuthQuery();
+        string statusUrl = host + StringDecryptor.DecryptString50("") + BuildAuthQuery();
         WWW statusRequest = new WWW(statusUrl);
         yield return statusRequest;
 
@@ -1677,7 +1677,7 @@ public partial class BingoManager : MonoBehaviour
             string drawnCode = string.Empty;
             string response = statusRequest.text.Trim();
             string[] pieces = response.Split(StringDecryptor.DecryptString50("uQ==")[0]);
-            if (response.Substring(0, 2) == StringDecryptor.DecryptString50("iks=") && !loginParts.Contains(StringDecryptor.DecryptString50("g0VDSEFEQQ==")))
+            if (response.Substring(0, 2) == StringDecryptor.DecryptString50("iks=") && !loginParts.Contains(StringDecryptor.DecryptString50("")))
             {
                 drawnCode = pieces[9];
                 string[] dateParts = pieces[11].Split(' ')[0].Split('-');
@@ -1691,7 +1691,7 @@ public partial class BingoManager : MonoBehaviour
             else if (response.Substring(0, 2) == StringDecryptor.DecryptString50("l0Q="))
             {
                 pieces = response.Split(StringDecryptor.DecryptString50("hQ==")[0]);
-                drawnCode = pieces[8].Replace(StringDecryptor.DecryptString50("l09EQURBIE7CuiA="), string.Empty);
+                drawnCode = pieces[8].Replace(StringDecryptor.DecryptString50(""), string.Empty);
                 string[] dateParts = pieces[12].Split(' ')[0].Split('-');
                 string[] timeParts = pieces[12].Split(' ')[1].Split(':');
                 if (timeParts[2] == string.Empty)
@@ -1743,7 +1743,7 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator EnterRound(string roundCode)
     {
-        string url = GlobalState.AuthToken + StringDecryptor.DecryptString51("5WVwbGF5P3JvZD0=") + roundCode;
+        string url = GlobalState.AuthToken + StringDecryptor.DecryptString51("") + roundCode;
         bool valid = true;
         WWW request = new WWW(url);
         yield return request;
@@ -1869,8 +1869,8 @@ public partial class BingoManager : MonoBehaviour
             }
             else
             {
-                response = StringDecryptor.DecryptString51("3k5WQUxJREE=");
-                alertDialog.ShowMessage(StringDecryptor.DecryptString51("xU9EQURBIElOVkFMSURB"));
+                response = StringDecryptor.DecryptString51("");
+                alertDialog.ShowMessage(StringDecryptor.DecryptString51(""));
                 infoText.text = StringDecryptor.DecryptString51("");
                 roundPanel.SetActive(false);
                 waitingPanel.SetActive(false);
@@ -1889,16 +1889,16 @@ public partial class BingoManager : MonoBehaviour
             infoText.text = StringDecryptor.DecryptString51("");
         }
 
-        if (response.Contains(StringDecryptor.DecryptString51("3k5WQUxJREE=")))
+        if (response.Contains(StringDecryptor.DecryptString51("")))
         {
             roundPanel.SetActive(false);
-            alertDialog.ShowMessage(StringDecryptor.DecryptString51("xU9EQURBIElOVkFMSURB"));
+            alertDialog.ShowMessage(StringDecryptor.DecryptString51(""));
             replayActive = false;
             contagemTempo();
         }
-        else if (response.Contains(StringDecryptor.DecryptString51("xEVNIFJFR0lTVFJPUw==")))
+        else if (response.Contains(StringDecryptor.DecryptString51("")))
         {
-            alertDialog.ShowMessage(StringDecryptor.DecryptString51("xEVNIFJFR0lTVFJPUw=="));
+            alertDialog.ShowMessage(StringDecryptor.DecryptString51(""));
             infoText.text = StringDecryptor.DecryptString51("");
             roundPanel.SetActive(false);
             waitingPanel.SetActive(false);
@@ -2124,7 +2124,7 @@ public partial class BingoManager : MonoBehaviour
         {
             return;
         }
-        StartCoroutine(StringDecryptor.DecryptString77("Z2V0VXNlckluZm8="));
+        StartCoroutine(StringDecryptor.DecryptString77(""));
     }
 
     void StartRoomRefresh(string roundCode)
@@ -2187,11 +2187,11 @@ public partial class BingoManager : MonoBehaviour
         SpawnBall(currentNumber);
         soundPlayer.PlayLevelClip(currentNumber - 1);
         drawNumberText.text = (drawPosition + 1).ToString(StringDecryptor.DecryptString80("yzA="));
-        Invoke(StringDecryptor.DecryptString80("iG9ydFRpbWVy"), drawInterval);
+        Invoke(StringDecryptor.DecryptString80(""), drawInterval);
         if (drawPosition + 1 == totalDrawNumbers)
         {
             finishedPanel.gameObject.SetActive(true);
-            CancelInvoke(StringDecryptor.DecryptString80("i2lzY2FBY3VtdWxhZG8="));
+            CancelInvoke(StringDecryptor.DecryptString80(""));
             extraPrizeText.enabled = true;
             prizeValueText.enabled = true;
         }
@@ -2203,9 +2203,9 @@ public partial class BingoManager : MonoBehaviour
             if (hasWinner)
             {
                 winnerPrizeType = 0;
-                StartCoroutine(StringDecryptor.DecryptString80("n2VsYXlXaW5uZXI="));
+                StartCoroutine(StringDecryptor.DecryptString80(""));
                 gameStage = 1;
-                CancelInvoke(StringDecryptor.DecryptString80("iG9ydFRpbWVy"));
+                CancelInvoke(StringDecryptor.DecryptString80(""));
                 gameStage = 1;
                 prize1Awarded = true;
                 currentPrize = 0;
@@ -2220,9 +2220,9 @@ public partial class BingoManager : MonoBehaviour
             if (hasWinner)
             {
                 winnerPrizeType = 1;
-                StartCoroutine(StringDecryptor.DecryptString80("n2VsYXlXaW5uZXI="));
+                StartCoroutine(StringDecryptor.DecryptString80(""));
                 gameStage = 1;
-                CancelInvoke(StringDecryptor.DecryptString80("iG9ydFRpbWVy"));
+                CancelInvoke(StringDecryptor.DecryptString80(""));
                 gameStage = 2;
                 prizeLabels[1].color = Color.red;
                 prizeFlasher.SelectPrize(1);
@@ -2233,24 +2233,24 @@ public partial class BingoManager : MonoBehaviour
                 if (drawPosition < totalDrawNumbers && !extraBlinking)
                 {
                     extraBlinking = true;
-                    InvokeRepeating(StringDecryptor.DecryptString80("i2lzY2FBY3VtdWxhZG8="), 0.3f, 0.3f);
+                    InvokeRepeating(StringDecryptor.DecryptString80(""), 0.3f, 0.3f);
                 }
             }
         }
         else if (gameStage == 2 && hasWinner)
         {
             gameStage = 1;
-            CancelInvoke(StringDecryptor.DecryptString80("iG9ydFRpbWVy"));
+            CancelInvoke(StringDecryptor.DecryptString80(""));
             gameStage = 3;
             if (drawPosition <= totalDrawNumbers)
             {
                 winnerPrizeType = 3;
-                StartCoroutine(StringDecryptor.DecryptString80("n2VsYXlXaW5uZXI="));
+                StartCoroutine(StringDecryptor.DecryptString80(""));
             }
             else
             {
                 winnerPrizeType = 2;
-                StartCoroutine(StringDecryptor.DecryptString80("n2VsYXlXaW5uZXI="));
+                StartCoroutine(StringDecryptor.DecryptString80(""));
             }
             prizeLabels[2].color = Color.red;
             prizeFlasher.SelectPrize(2);
@@ -2303,21 +2303,21 @@ public partial class BingoManager : MonoBehaviour
 
     public void showMovimentos()
     {
-        currentScreen = StringDecryptor.DecryptString83("bW92aW1lbnRvcw==");
+        currentScreen = StringDecryptor.DecryptString83("");
         movesPanel.SetActive(true);
         optionsMenu.SetActive(false);
     }
 
     public void showApuracao()
     {
-        currentScreen = StringDecryptor.DecryptString84("YXB1cmFjYW8=");
+        currentScreen = StringDecryptor.DecryptString84("");
         scorePanel.SetActive(true);
         optionsMenu.SetActive(false);
     }
 
     public void showRelogio()
     {
-        currentScreen = StringDecryptor.DecryptString85("cmVsb2dpbw==");
+        currentScreen = StringDecryptor.DecryptString85("");
         clockPanel.SetActive(true);
         optionsMenu.SetActive(false);
     }
@@ -2331,7 +2331,7 @@ public partial class BingoManager : MonoBehaviour
 
     public void showOptMenu()
     {
-        currentScreen = StringDecryptor.DecryptString87("bWVudQ==");
+        currentScreen = StringDecryptor.DecryptString87("");
         optionsMenu.SetActive(true);
     }
 
@@ -2344,7 +2344,7 @@ public partial class BingoManager : MonoBehaviour
 
     public void onCloseReplay()
     {
-        currentScreen = StringDecryptor.DecryptString89("cHJpbmNpcGFs");
+        currentScreen = StringDecryptor.DecryptString89("");
         replayPanel.SetActive(false);
     }
 
@@ -2358,7 +2358,7 @@ public partial class BingoManager : MonoBehaviour
 
     public void fechaOptMenu()
     {
-        currentScreen = StringDecryptor.DecryptString90("cHJpbmNpcGFs");
+        currentScreen = StringDecryptor.DecryptString90("");
         optionsMenu.SetActive(false);
     }
 
@@ -2368,14 +2368,14 @@ public partial class BingoManager : MonoBehaviour
 
     public string FormatMoney(float value)
     {
-        culture = new CultureInfo(StringDecryptor.DecryptString91("N3QtQlI="));
+        culture = new CultureInfo(StringDecryptor.DecryptString91(""));
         return value.ToString(StringDecryptor.DecryptString91("BA=="), culture).Replace(StringDecryptor.DecryptString91("FSQ="), string.Empty);
     }
 
     private void contagemTempo()
     {
-        CancelInvoke(StringDecryptor.DecryptString92("Y29udGFnZW1UZW1wbw=="));
-        Invoke(StringDecryptor.DecryptString92("Y29udGFnZW1UZW1wbw=="), 15f);
+        CancelInvoke(StringDecryptor.DecryptString92(""));
+        Invoke(StringDecryptor.DecryptString92(""), 15f);
         CheckRoundStatus();
     }
 
@@ -2385,7 +2385,7 @@ public partial class BingoManager : MonoBehaviour
         {
             return;
         }
-        if (pendingState == 0 && currentScreen != StringDecryptor.DecryptString93("qW9tcHJh"))
+        if (pendingState == 0 && currentScreen != StringDecryptor.DecryptString93(""))
         {
             StartCoroutine(FetchRound());
         }
@@ -2397,7 +2397,7 @@ public partial class BingoManager : MonoBehaviour
 
     private void ResetScreen()
     {
-        currentScreen = StringDecryptor.DecryptString94("cHJpbmNpcGFs");
+        currentScreen = StringDecryptor.DecryptString94("");
     }
 
     public string GetDeviceId()
@@ -2412,7 +2412,7 @@ public partial class BingoManager : MonoBehaviour
     IEnumerator confirmaCompra()
     {
         string roundId = roundIdText.text;
-        string url = string.Concat(new string[] { GlobalState.AuthToken, StringDecryptor.DecryptString57("kW9tcHJhP3FudD0="), purchaseCount.ToString(), StringDecryptor.DecryptString57("1Gxhbmc9"), GlobalState.Language, StringDecryptor.DecryptString57("1HJvZD0="), roundIdValue, StringDecryptor.DecryptString57("1HZsPQ=="), purchaseCost.ToString(), StringDecryptor.DecryptString57("1HBhPQ=="), purchaseParamA, StringDecryptor.DecryptString57("1HBiPQ=="), purchaseParamB, StringDecryptor.DecryptString57("1A=="), BuildAuthQuery() });
+        string url = string.Concat(new string[] { GlobalState.AuthToken, StringDecryptor.DecryptString57(""), purchaseCount.ToString(), StringDecryptor.DecryptString57(""), GlobalState.Language, StringDecryptor.DecryptString57("1HJvZD0="), roundIdValue, StringDecryptor.DecryptString57(""), purchaseCost.ToString(), StringDecryptor.DecryptString57(""), purchaseParamA, StringDecryptor.DecryptString57(""), purchaseParamB, StringDecryptor.DecryptString57("1A=="), BuildAuthQuery() });
         Debug.Log(StringDecryptor.DecryptString57(""));
         WWW request = new WWW(url);
         yield return request;
@@ -2437,7 +2437,7 @@ public partial class BingoManager : MonoBehaviour
             rewardC = pieces[8];
             ClearCardObjects();
             PopulateCardObjects();
-            WWW balanceRequest = new WWW(string.Concat(new string[] { GlobalState.AuthToken, StringDecryptor.DecryptString57("gWFsZG8/bGFuZz0="), GlobalState.Language, StringDecryptor.DecryptString57("1HZyPQ=="), purchaseCost.ToString(), StringDecryptor.DecryptString57("1A=="), BuildAuthQuery() }));
+            WWW balanceRequest = new WWW(string.Concat(new string[] { GlobalState.AuthToken, StringDecryptor.DecryptString57(""), GlobalState.Language, StringDecryptor.DecryptString57("1HZyPQ=="), purchaseCost.ToString(), StringDecryptor.DecryptString57(""), BuildAuthQuery() }));
             yield return balanceRequest;
 
             if (balanceRequest.error != null)
@@ -2466,7 +2466,7 @@ public partial class BingoManager : MonoBehaviour
     {
         if (GlobalState.IsLoggedIn)
         {
-            currentScreen = StringDecryptor.DecryptString96("Y29tcHJh");
+            currentScreen = StringDecryptor.DecryptString96("");
             cardPurchaseDialog.SetCardInfo(balance, float.Parse(stakeValue), roundIdValue, playerIdValue, prizeLabels[0].text, prizeLabels[1].text, prizeLabels[2].text, false);
         }
     }
@@ -2474,15 +2474,15 @@ public partial class BingoManager : MonoBehaviour
     public void BuyCards(int count, float cost)
     {
         RefreshPrizes();
-        currentScreen = StringDecryptor.DecryptString97("Y29tcHJh");
+        currentScreen = StringDecryptor.DecryptString97("");
         purchaseCount = count;
         purchaseCost = cost;
-        StartCoroutine(StringDecryptor.DecryptString97("Y29uZmlybWFDb21wcmE="));
+        StartCoroutine(StringDecryptor.DecryptString97(""));
     }
 
     public void cancelaCompraCartela()
     {
-        currentScreen = StringDecryptor.DecryptString98("cHJpbmNpcGFs");
+        currentScreen = StringDecryptor.DecryptString98("");
         purchaseDialog.gameObject.SetActive(false);
         cardPurchaseDialog.gameObject.SetActive(false);
     }
@@ -2495,7 +2495,7 @@ public partial class BingoManager : MonoBehaviour
             scheduledRound = roundId;
             scheduledCount = count;
             scheduledCost = cost;
-            StartCoroutine(StringDecryptor.DecryptString99("X29tcHJhUHJvZ3JhbWFkYQ=="));
+            StartCoroutine(StringDecryptor.DecryptString99(""));
         }
         else
         {
@@ -2507,7 +2507,7 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator CompraProgramada()
     {
-        string url = string.Concat(new object[] { GlobalState.AuthToken, StringDecryptor.DecryptString58("WG9tcHJhcHJvZ3JhbWFkYT9xbnQ9"), scheduledCount, StringDecryptor.DecryptString58("HWxhbmc9"), GlobalState.Language, StringDecryptor.DecryptString58("HXJvZD0="), scheduledRound, StringDecryptor.DecryptString58("HXZsPQ=="), scheduledCost, StringDecryptor.DecryptString58("HQ=="), BuildAuthQuery() });
+        string url = string.Concat(new object[] { GlobalState.AuthToken, StringDecryptor.DecryptString58(""), scheduledCount, StringDecryptor.DecryptString58(""), GlobalState.Language, StringDecryptor.DecryptString58("HXJvZD0="), scheduledRound, StringDecryptor.DecryptString58(""), scheduledCost, StringDecryptor.DecryptString58(""), BuildAuthQuery() });
         WWW request = new WWW(url);
         yield return request;
 
@@ -2547,7 +2547,7 @@ public partial class BingoManager : MonoBehaviour
         }
         else
         {
-            messageDialog.d(LanguageStrings.GetPhrase010().Replace(StringDecryptor.DecryptString58("HmNvZA=="), pieces[1]));
+            messageDialog.d(LanguageStrings.GetPhrase010().Replace(StringDecryptor.DecryptString58(""), pieces[1]));
         }
     }
 
@@ -2555,7 +2555,7 @@ public partial class BingoManager : MonoBehaviour
     {
         if (GlobalState.IsLoggedIn)
         {
-            string url = GlobalState.AuthToken + StringDecryptor.DecryptString100("IXJvZ3JhbWFkYXM/bGFuZz0=") + GlobalState.Language + StringDecryptor.DecryptString100("dw==") + BuildAuthQuery();
+            string url = GlobalState.AuthToken + StringDecryptor.DecryptString100("") + GlobalState.Language + StringDecryptor.DecryptString100("dw==") + BuildAuthQuery();
             purchaseDialog.LoadSongs(url);
         }
     }
@@ -2573,7 +2573,7 @@ public partial class BingoManager : MonoBehaviour
         accumulatedPrize = 0f;
         totalPrizeText.text = string.Empty;
         SetMenuButtonsInteractable(false);
-        CancelInvoke(StringDecryptor.DecryptString101("d29udGFnZW1UZW1wbw=="));
+        CancelInvoke(StringDecryptor.DecryptString101(""));
         countdownText.text = StringDecryptor.DecryptString101("OQ==");
         infoText.text = StringDecryptor.DecryptString101("");
         roundLabel.text = string.Empty;
@@ -2582,7 +2582,7 @@ public partial class BingoManager : MonoBehaviour
         if (timerView)
             timerView.deInit();
         historyPanel.GetComponent<IdleBase>().rd(false);
-        CancelInvoke(StringDecryptor.DecryptString101("YGltZXJNb25pdG9y"));
+        CancelInvoke(StringDecryptor.DecryptString101(""));
         reset();
     }
 
@@ -2613,7 +2613,7 @@ public partial class BingoManager : MonoBehaviour
                 if (pieces[4] != GlobalState.ClientVersion)
                 {
                     currentScreen = StringDecryptor.DecryptString59("G2Vyc2Fv");
-                    loginStatusText.text = StringDecryptor.DecryptString59("O0VSU0FPIERFU0FUVUFMSVpBREE=");
+                    loginStatusText.text = StringDecryptor.DecryptString59("");
                     infoText.text = StringDecryptor.DecryptString59("");
                     Debug.Log(StringDecryptor.DecryptString59("") + pieces[4]);
                 }
@@ -2630,7 +2630,7 @@ public partial class BingoManager : MonoBehaviour
                     loginPanel.SetActive(false);
                     loginStatusText.text = string.Empty;
                     gamePanel.SetActive(true);
-                    currentScreen = StringDecryptor.DecryptString59("HXJpbmNpcGFs");
+                    currentScreen = StringDecryptor.DecryptString59("");
                     serverTime = pieces[5];
                     numberPool = pieces[6].Split(StringDecryptor.DecryptString59("Mg==")[0]);
                     GlobalState.RetryCount = int.Parse(pieces[7]);
@@ -2642,7 +2642,7 @@ public partial class BingoManager : MonoBehaviour
                     balance = GlobalState.Volume;
                     jackpotText.text = FormatMoney(balance);
                     GlobalState.IsLoggedIn = true;
-                    StartCoroutine(StringDecryptor.DecryptString59("CmV0VXNlckluZm8="));
+                    StartCoroutine(StringDecryptor.DecryptString59(""));
                     infoText.text = LanguageStrings.GetPhrase114() + GlobalState.User;
                 }
             }
@@ -2658,7 +2658,7 @@ public partial class BingoManager : MonoBehaviour
                 loginFailed = true;
                 Debug.Log(StringDecryptor.DecryptString59("KHJybyBsb2dpbjogTk9TSA=="));
             }
-            else if (status == StringDecryptor.DecryptString59("I09SVg=="))
+            else if (status == StringDecryptor.DecryptString59(""))
             {
                 messageDialog.d(LanguageStrings.GetPhrase012());
                 loginFailed = true;
@@ -2676,11 +2676,11 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator getUserInfo()
     {
-        WWW request = new WWW(GlobalState.AuthToken + StringDecryptor.DecryptString47("SHN1YXJpbz8=") + BuildAuthQuery());
+        WWW request = new WWW(GlobalState.AuthToken + StringDecryptor.DecryptString47("") + BuildAuthQuery());
         yield return request;
 
-        string[] pieces = request.text.Trim().Split(StringDecryptor.DecryptString47("QQ==")[0]);
-        if (request.error == null && pieces[0] == StringDecryptor.DecryptString47("cks="))
+        string[] pieces = request.text.Trim().Split(StringDecryptor.DecryptString47("")[0]);
+        if (request.error == null && pieces[0] == StringDecryptor.DecryptString47(""))
         {
             balance = float.Parse(pieces[1]);
             GlobalState.Volume = balance;
@@ -2769,7 +2769,7 @@ public partial class BingoManager : MonoBehaviour
         }
         if (ts.TotalSeconds > 0d)
         {
-            Invoke(StringDecryptor.DecryptString102("zWltZXJNb25pdG9y"), 1f);
+            Invoke(StringDecryptor.DecryptString102(""), 1f);
             countdownCurrent = countdownCurrent.AddSeconds(1d);
         }
         int delayTimer = h + m + s;

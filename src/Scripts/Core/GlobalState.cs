@@ -4,8 +4,8 @@ using System.Text;
 public static class GlobalState
 {
     public static string AuthToken = string.Empty;
-    public static string ClientVersion = StringDecryptor.DecryptString60("Qy4w");
-    public static string Nonce = StringDecryptor.DecryptString60("E2luZ28=");
+    public static string ClientVersion = StringDecryptor.DecryptString60("");
+    public static string Nonce = StringDecryptor.DecryptString60("");
     public static string Balance = string.Empty;
     public static string Currency = string.Empty;
     public static string Language = string.Empty;
@@ -23,7 +23,7 @@ public static class GlobalState
         StringBuilder hash = new StringBuilder();
         foreach (byte b in MD5.HashData(Encoding.UTF8.GetBytes(a)))
         {
-            hash.Append(b.ToString(StringDecryptor.DecryptString60("CTI=")));
+            hash.Append(b.ToString("x2"));
         }
         return hash.ToString();
     }

@@ -19,7 +19,7 @@ public class LeaderboardView : MonoBehaviour
             if (i < entries.Length)
             {
                 TitleTexts[i].text = entries[i].GetTitle();
-                ValueTexts[i].text = string.Join(StringDecryptor.DecryptString64("pA=="), entries[i].GetValues());
+                ValueTexts[i].text = string.Join(StringDecryptor.DecryptString64(""), entries[i].GetValues());
                 ValueTexts[i].color = entries[i].GetRank() == 255 ? Color.red : Color.white;
             }
         }

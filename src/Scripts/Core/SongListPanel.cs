@@ -26,14 +26,14 @@ public class SongListPanel : MonoBehaviour
             Destroy(g);
         }
         items.Clear();
-        string[] pieces = request.text.Trim().Split(StringDecryptor.DecryptString47("QQ==")[0]);
-        if (request.error != null || pieces[0] != StringDecryptor.DecryptString47("cks="))
+        string[] pieces = request.text.Trim().Split(StringDecryptor.DecryptString47("")[0]);
+        if (request.error != null || pieces[0] != StringDecryptor.DecryptString47(""))
         {
             yield break;
         }
-        foreach (string row in pieces[1].Split(StringDecryptor.DecryptString47("GQ==")[0]))
+        foreach (string row in pieces[1].Split(StringDecryptor.DecryptString47("")[0]))
         {
-            string[] values = row.Split(StringDecryptor.DecryptString47("fQ==")[0]);
+            string[] values = row.Split(StringDecryptor.DecryptString47("")[0]);
             SongItem item = ItemFactory.SpawnChild(ItemTemplate.gameObject).GetComponent<SongItem>();
             item.NameText.text = values[0];
             item.TitleText.text = values[1];

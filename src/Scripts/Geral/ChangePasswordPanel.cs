@@ -14,7 +14,7 @@ public class ChangePasswordPanel : MonoBehaviour
 
     public void onEnd()
     {
-        Session.currentScreen = StringDecryptor.DecryptString182("cHJpbmNpcGFs");
+        Session.currentScreen = StringDecryptor.DecryptString182("");
         gameObject.SetActive(false);
     }
 
@@ -29,7 +29,7 @@ public class ChangePasswordPanel : MonoBehaviour
         {
             if (NewPasswordInput.text.Length < 6)
             {
-                StatusText.text = StringDecryptor.DecryptString183("QSBOT1ZBIFNFTkhBIERFVkUgVEVSIDYgT1UgTUFJUyBDQVJBQ1RFUkVT");
+                StatusText.text = StringDecryptor.DecryptString183("");
                 
                 {
                 NameInput.enabled = true;
@@ -50,11 +50,11 @@ public class ChangePasswordPanel : MonoBehaviour
 
                 StatusText.text = StringDecryptor.DecryptString183("");
 
-                StartCoroutine(StringDecryptor.DecryptString183("dHJvY2FTZW5oYQ=="));
+                StartCoroutine(StringDecryptor.DecryptString183(""));
             }
             else
             {
-                StatusText.text = StringDecryptor.DecryptString183("QVMgU0VOSEFTIE7Dg08gQ09ORkVSRU0=");
+                StatusText.text = StringDecryptor.DecryptString183("");
                 {
                 NameInput.enabled = true;
                 NewPasswordInput.enabled = true;
@@ -64,7 +64,7 @@ public class ChangePasswordPanel : MonoBehaviour
         }
         else
         {
-            StatusText.text = StringDecryptor.DecryptString183("U0VOSEEgQVRVQUwgSU5DT1JSRVRB");
+            StatusText.text = StringDecryptor.DecryptString183("");
             {
                 NameInput.enabled = true;
                 NewPasswordInput.enabled = true;
@@ -81,7 +81,7 @@ public class ChangePasswordPanel : MonoBehaviour
     IEnumerator trocaSenha()
     {
 
-    string p = GlobalState.AuthToken + StringDecryptor.DecryptString181("uXJvY2FzZW5oYT9sYW5nPQ==") + GlobalState.Language + StringDecryptor.DecryptString181("63NzPQ==") + GlobalState.HashPlain(NewPasswordInput.text + GlobalState.Nonce) + StringDecryptor.DecryptString181("6w==") + Session.GetDeviceId() + StringDecryptor.DecryptString181("629sZD0=") + GlobalState.HashPlain(GlobalState.Nickname + GlobalState.Nonce);
+    string p = GlobalState.AuthToken + StringDecryptor.DecryptString181("") + GlobalState.Language + StringDecryptor.DecryptString181("63NzPQ==") + GlobalState.HashPlain(NewPasswordInput.text + GlobalState.Nonce) + StringDecryptor.DecryptString181("6w==") + Session.GetDeviceId() + StringDecryptor.DecryptString181("629sZD0=") + GlobalState.HashPlain(GlobalState.Nickname + GlobalState.Nonce);
 
         WWW ww = new WWW(p);
 
@@ -99,7 +99,7 @@ public class ChangePasswordPanel : MonoBehaviour
 
             string fp = split[0];
 
-            if (fp == StringDecryptor.DecryptString181("gks="))
+            if (fp == StringDecryptor.DecryptString181(""))
             {
 
                 GlobalState.Nickname = NewPasswordInput.text;
@@ -107,17 +107,17 @@ public class ChangePasswordPanel : MonoBehaviour
                 StatusText.text = StringDecryptor.DecryptString181("");
 
                 yield return new WaitForSeconds(1.0f);
-                Session.currentScreen = StringDecryptor.DecryptString181("vXJpbmNpcGFs");
+                Session.currentScreen = StringDecryptor.DecryptString181("");
                 gameObject.SetActive(false);
 
-                if (PrefsFlags.GetFlag(StringDecryptor.DecryptString181("oWVtYnJhcg==")))
+                if (PrefsFlags.GetFlag(StringDecryptor.DecryptString181("")))
                 {
                     PlayerPrefs.SetString (StringDecryptor.DecryptString181("vmVuaGE=") , NewPasswordInput.text);
                 }
             }
             else
             {
-                StatusText.text = StringDecryptor.DecryptString181("nkVOSEEgTsODTyBBTFRFUkFEQQ==");
+                StatusText.text = StringDecryptor.DecryptString181("");
 
                 yield return new WaitForSeconds(1.0f);
                 OnEnable();

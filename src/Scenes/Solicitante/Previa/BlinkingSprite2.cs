@@ -6,13 +6,13 @@ public class BlinkingSprite2 : MonoBehaviour
 
     private void OnEnable()
     {
-        CancelInvoke(StringDecryptor.DecryptString187("cGlzY2FTcHI="));
-        InvokeRepeating(StringDecryptor.DecryptString187("cGlzY2FTcHI="), 0.2f, 0.2f);
+        CancelInvoke(StringDecryptor.DecryptString187(""));
+        InvokeRepeating(StringDecryptor.DecryptString187(""), 0.2f, 0.2f);
      }
 
     private void OnDisable()
     {
-        CancelInvoke(StringDecryptor.DecryptString188("cGlzY2FTcHI="));
+        CancelInvoke(StringDecryptor.DecryptString188(""));
     }
 
     void piscaSpr()

@@ -46,7 +46,7 @@ public class BattleIntroPanel : MonoBehaviour
         CountdownText.text = t.Minutes.ToString(StringDecryptor.DecryptString185("uTA=")) + StringDecryptor.DecryptString185("sw==") + t.Seconds.ToString(StringDecryptor.DecryptString185("uTA="));
         if (remainingSeconds > 0)
         {
-            Invoke(StringDecryptor.DecryptString185("6m91bnREb3du"), 1f);
+            Invoke(StringDecryptor.DecryptString185(""), 1f);
         }
     }
 
@@ -60,7 +60,7 @@ public class BattleIntroPanel : MonoBehaviour
 
     public void ShowEntries(BingoCard[] estado, int skin, float reservado)
     {
-        culture = new System.Globalization.CultureInfo(StringDecryptor.DecryptString186("0XQtQlI="));
+        culture = new System.Globalization.CultureInfo(StringDecryptor.DecryptString186(""));
 
         currentSK = skin;
         if (currentSK > 2)
@@ -119,7 +119,7 @@ public class BattleIntroPanel : MonoBehaviour
             _dir = true;
         }
 
-        Invoke(StringDecryptor.DecryptString186("xG5kVGhpcw=="), reservado);
+        Invoke(StringDecryptor.DecryptString186(""), reservado);
 
     }
 

@@ -17,7 +17,7 @@ public class CardEntryView : MonoBehaviour
             Cells[i].text = card.CellNumbers[i].ToString();
             Cells[i].color = card.CellMarked[i] ? Color.red : Color.white;
         }
-        Invoke(StringDecryptor.DecryptString186("yWlkZQ=="), seconds);
+        Invoke("hide", seconds);
     }
 
     void hide()

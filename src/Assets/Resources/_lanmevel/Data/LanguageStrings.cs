@@ -175,13 +175,13 @@ public class LanguageStrings : MonoBehaviour
     {
         if (num == 0)
         {
-            return StringDecryptor.DecryptString200("Q09NUFJBIE7Dg08gUkVBTElaQURBOiAlY29k");
+            return StringDecryptor.DecryptString200("");
         }
         if (num == 1)
         {
-            return StringDecryptor.DecryptString200("UFVSQ0hBU0UgTk9UIE1BREU6ICVjb2Q=");
+            return StringDecryptor.DecryptString200("");
         }
-        return StringDecryptor.DecryptString200("Q09NUFJBIE5PIFJFQUxJWkFEQTogJWNvZA==");
+        return StringDecryptor.DecryptString200("");
     }
 
     public static string GetPhrase011()
@@ -1564,13 +1564,13 @@ public class LanguageStrings : MonoBehaviour
     {
         if (num == 0)
         {
-            return StringDecryptor.DecryptString304("U2VuaGEgSW52w6FsaWRhLCBUZW50ZSBOb3ZhbWVudGU=");
+            return StringDecryptor.DecryptString304("");
         }
         if (num == 1)
         {
-            return StringDecryptor.DecryptString304("SW52YWxpZCBQYXNzd29yZCwgVHJ5IEFnYWlu");
+            return StringDecryptor.DecryptString304("");
         }
-        return StringDecryptor.DecryptString304("Q29udHJhc2XDsWEgSW52w6FsaWRhLCBJbnRlbnRlIE51ZXZhbWVudGU=");
+        return StringDecryptor.DecryptString304("");
     }
 
     public static string GetPhrase113()

@@ -38,14 +38,14 @@ public class JsonParseException : ArgumentException
 	internal static JsonParseException CreateNearReader16(ParserFacade reader)
 	{
 		PositionalReader positionalReader = reader.GetReader();
-		string message = StringDecryptor.DecryptString385("OW5leHBlY3RlZCBlbmQgb2YgaW5wdXQgLSA=") + positionalReader.DescribePosition() + StringDecryptor.DecryptString385("QCBuZWFyOiA=") + positionalReader.GetContextAround(16) + DescribeReader(reader);
+		string message = StringDecryptor.DecryptString385("") + positionalReader.DescribePosition() + StringDecryptor.DecryptString385("QCBuZWFyOiA=") + positionalReader.GetContextAround(16) + DescribeReader(reader);
 		return new JsonParseException(message);
 	}
 
 	internal static JsonParseException CreateNearReader32(ParserFacade reader)
 	{
 		PositionalReader positionalReader = reader.GetReader();
-		string message = StringDecryptor.DecryptString386("yG5leHBlY3RlZCB0ZXh0IGFmdGVyIEpTT04gYXJyYXkgLSA=") + positionalReader.DescribePosition() + StringDecryptor.DecryptString386("sSBuZWFyOiA=") + positionalReader.GetContextAround(32) + DescribeReader(reader);
+		string message = StringDecryptor.DecryptString386("") + positionalReader.DescribePosition() + StringDecryptor.DecryptString386("sSBuZWFyOiA=") + positionalReader.GetContextAround(32) + DescribeReader(reader);
 		return new JsonParseException(message);
 	}
 

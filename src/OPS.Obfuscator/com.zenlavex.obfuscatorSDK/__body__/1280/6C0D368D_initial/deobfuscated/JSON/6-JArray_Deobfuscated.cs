@@ -38,14 +38,14 @@ namespace Leguar.TotalJSON
 		{
 			if (arrayList == null)
 			{
-				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString391("oHJyYXlMaXN0"), StringDecryptor.DecryptString391("kWFyYW1ldGVyIGNhbiBub3QgYmUgbnVsbA=="));
+				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString391(""), StringDecryptor.DecryptString391(""));
 			}
 			for (int i = 0; i < arrayList.Count; i++)
 			{
 				JsonValue value = ReflectionUtil.wk(arrayList[i]);
 				if (value == null)
 				{
-					throw new JsonUnknownTypeException(arrayList[i], StringDecryptor.DecryptString391("oHJyYXlMaXN0Ww==") + i + StringDecryptor.DecryptString391("nA=="));
+					throw new JsonUnknownTypeException(arrayList[i], StringDecryptor.DecryptString391("") + i + StringDecryptor.DecryptString391("nA=="));
 				}
 				Add(value);
 			}
@@ -115,11 +115,11 @@ namespace Leguar.TotalJSON
 		{
 			if (index < 0)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString393("jG5kZXg="), index, StringDecryptor.DecryptString393("rG5kZXggaXMgbmVnYXRpdmUgKA==") + index + StringDecryptor.DecryptString393("zA=="));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString393(""), index, StringDecryptor.DecryptString393("") + index + StringDecryptor.DecryptString393("zA=="));
 			}
 			if (index >= items.Count)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString393("jG5kZXg="), index, StringDecryptor.DecryptString393("rG5kZXggKA==") + index + StringDecryptor.DecryptString393("zCBpcyBvdXQgb2YgcmFuZ2UgKGFycmF5IGxlbmd0aCA=") + items.Count + StringDecryptor.DecryptString393("zA=="));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString393(""), index, StringDecryptor.DecryptString393("") + index + StringDecryptor.DecryptString393("") + items.Count + StringDecryptor.DecryptString393("zA=="));
 			}
 			return items[index];
 		}
@@ -149,7 +149,7 @@ namespace Leguar.TotalJSON
 			{
 				return null;
 			}
-			throw new TrimmedInvalidCastException(index, value, StringDecryptor.DecryptString395("Sk51bWJlcg=="));
+			throw new TrimmedInvalidCastException(index, value, StringDecryptor.DecryptString395(""));
 		}
 
 		public int GetInt(int index)
@@ -167,7 +167,7 @@ namespace Leguar.TotalJSON
 			JNumber number = GetNumber(index);
 			if (number == null)
 			{
-				throw new IndexedCastException(index, StringDecryptor.DecryptString397("ZmxvYXQ="));
+				throw new IndexedCastException(index, StringDecryptor.DecryptString397(""));
 			}
 			return number.ToSingle();
 		}
@@ -193,7 +193,7 @@ namespace Leguar.TotalJSON
 			{
 				return ((JBoolean)value).GetValue();
 			}
-			throw new TrimmedInvalidCastException(index, value, StringDecryptor.DecryptString399("Ym9vbA=="));
+			throw new TrimmedInvalidCastException(index, value, StringDecryptor.DecryptString399(""));
 		}
 
 		public JArray GetArray(int index)
@@ -214,11 +214,11 @@ namespace Leguar.TotalJSON
 		{
 			if (index < 0)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString401("aW5kZXg="), index, StringDecryptor.DecryptString401("SW5kZXggaXMgbmVnYXRpdmU="));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString401(""), index, StringDecryptor.DecryptString401(""));
 			}
 			if (index >= items.Count)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString401("aW5kZXg="), index, StringDecryptor.DecryptString401("SW5kZXggaXMgb3V0IG9mIHJhbmdl"));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString401(""), index, StringDecryptor.DecryptString401(""));
 			}
 			return items[index] is JNull;
 		}
@@ -227,11 +227,11 @@ namespace Leguar.TotalJSON
 		{
 			if (IsReadOnly())
 			{
-				throw new JsonReadOnlyException(StringDecryptor.DecryptString402("IUFycmF5IGlzIHJlYWQgb25seQ=="));
+				throw new JsonReadOnlyException(StringDecryptor.DecryptString402(""));
 			}
 			if (obj == this)
 			{
-				throw new TrimmedArgumentException(StringDecryptor.DecryptString402("KGFuIG5vdCBhZGQgSkFycmF5IHRvIGl0c2VsZg=="), StringDecryptor.DecryptString402("HWFsdWU="));
+				throw new TrimmedArgumentException(StringDecryptor.DecryptString402(""), StringDecryptor.DecryptString402("HWFsdWU="));
 			}
 			JsonValue value = ReflectionUtil.wk(obj);
 			if (value == null)
@@ -240,11 +240,11 @@ namespace Leguar.TotalJSON
 			}
 			if (value is JSON && ((JSON)value).ContainsNested(this))
 			{
-				throw new TrimmedArgumentException(StringDecryptor.DecryptString402("KGFuIG5vdCBhZGQgSlNPTiB0aGF0IGNvbnRhaW5zIHRoaXMgSkFycmF5"), StringDecryptor.DecryptString402("HWFsdWU="));
+				throw new TrimmedArgumentException(StringDecryptor.DecryptString402(""), StringDecryptor.DecryptString402("HWFsdWU="));
 			}
 			if (value is JArray && ((JArray)value).ReferencesNode(this))
 			{
-				throw new TrimmedArgumentException(StringDecryptor.DecryptString402("KGFuIG5vdCBhZGQgSkFycmF5IHRoYXQgY29udGFpbnMgdGhpcyBKQXJyYXk="), StringDecryptor.DecryptString402("HWFsdWU="));
+				throw new TrimmedArgumentException(StringDecryptor.DecryptString402(""), StringDecryptor.DecryptString402("HWFsdWU="));
 			}
 			items.Add(value);
 		}
@@ -253,32 +253,32 @@ namespace Leguar.TotalJSON
 		{
 			if (index < 0)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString403("aW5kZXg="), index, StringDecryptor.DecryptString403("SW5kZXggaXMgbmVnYXRpdmU="));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString403(""), index, StringDecryptor.DecryptString403(""));
 			}
 			if (index >= items.Count)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString403("aW5kZXg="), index, StringDecryptor.DecryptString403("SW5kZXggaXMgb3V0IG9mIHJhbmdl"));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString403(""), index, StringDecryptor.DecryptString403(""));
 			}
 			if (IsReadOnly())
 			{
-				throw new JsonReadOnlyException(StringDecryptor.DecryptString403("SkFycmF5IGlzIHJlYWQgb25seQ=="));
+				throw new JsonReadOnlyException(StringDecryptor.DecryptString403(""));
 			}
 			if (obj == this)
 			{
-				throw new TrimmedArgumentException(StringDecryptor.DecryptString403("Q2FuIG5vdCBhZGQgSkFycmF5IHRvIGl0c2VsZg=="), StringDecryptor.DecryptString403("dmFsdWU="));
+				throw new TrimmedArgumentException(StringDecryptor.DecryptString403(""), StringDecryptor.DecryptString403(""));
 			}
 			JsonValue value = ReflectionUtil.wk(obj);
 			if (value == null)
 			{
-				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString403("dmFsdWU="));
+				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString403(""));
 			}
 			if (value is JSON && ((JSON)value).ContainsNested(this))
 			{
-				throw new TrimmedArgumentException(StringDecryptor.DecryptString403("Q2FuIG5vdCBhZGQgSlNPTiB0aGF0IGNvbnRhaW5zIHRoaXMgSkFycmF5"), StringDecryptor.DecryptString403("dmFsdWU="));
+				throw new TrimmedArgumentException(StringDecryptor.DecryptString403(""), StringDecryptor.DecryptString403(""));
 			}
 			if (value is JArray && ((JArray)value).ReferencesNode(this))
 			{
-				throw new TrimmedArgumentException(StringDecryptor.DecryptString403("Q2FuIG5vdCBhZGQgSkFycmF5IHRoYXQgY29udGFpbnMgdGhpcyBKQXJyYXk="), StringDecryptor.DecryptString403("dmFsdWU="));
+				throw new TrimmedArgumentException(StringDecryptor.DecryptString403(""), StringDecryptor.DecryptString403(""));
 			}
 			items[index] = value;
 		}
@@ -287,32 +287,32 @@ namespace Leguar.TotalJSON
 		{
 			if (index < 0)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString404("aW5kZXg="), index, StringDecryptor.DecryptString404("SW5kZXggaXMgbmVnYXRpdmU="));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString404(""), index, StringDecryptor.DecryptString404(""));
 			}
 			if (index > items.Count)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString404("aW5kZXg="), index, StringDecryptor.DecryptString404("SW5kZXggaXMgb3V0IG9mIHJhbmdl"));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString404(""), index, StringDecryptor.DecryptString404(""));
 			}
 			if (IsReadOnly())
 			{
-				throw new JsonReadOnlyException(StringDecryptor.DecryptString404("SkFycmF5IGlzIHJlYWQgb25seQ=="));
+				throw new JsonReadOnlyException(StringDecryptor.DecryptString404(""));
 			}
 			if (obj == this)
 			{
-				throw new TrimmedArgumentException(StringDecryptor.DecryptString404("Q2FuIG5vdCBhZGQgSkFycmF5IHRvIGl0c2VsZg=="), StringDecryptor.DecryptString404("dmFsdWU="));
+				throw new TrimmedArgumentException(StringDecryptor.DecryptString404(""), StringDecryptor.DecryptString404(""));
 			}
 			JsonValue value = ReflectionUtil.wk(obj);
 			if (value == null)
 			{
-				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString404("dmFsdWU="));
+				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString404(""));
 			}
 			if (value is JSON && ((JSON)value).ContainsNested(this))
 			{
-				throw new TrimmedArgumentException(StringDecryptor.DecryptString404("Q2FuIG5vdCBhZGQgSlNPTiB0aGF0IGNvbnRhaW5zIHRoaXMgSkFycmF5"), StringDecryptor.DecryptString404("dmFsdWU="));
+				throw new TrimmedArgumentException(StringDecryptor.DecryptString404(""), StringDecryptor.DecryptString404(""));
 			}
 			if (value is JArray && ((JArray)value).ReferencesNode(this))
 			{
-				throw new TrimmedArgumentException(StringDecryptor.DecryptString404("Q2FuIG5vdCBhZGQgSkFycmF5IHRoYXQgY29udGFpbnMgdGhpcyBKQXJyYXk="), StringDecryptor.DecryptString404("dmFsdWU="));
+				throw new TrimmedArgumentException(StringDecryptor.DecryptString404(""), StringDecryptor.DecryptString404(""));
 			}
 			items.Insert(index, value);
 		}
@@ -321,15 +321,15 @@ namespace Leguar.TotalJSON
 		{
 			if (index < 0)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString405("aW5kZXg="), index, StringDecryptor.DecryptString405("SW5kZXggaXMgbmVnYXRpdmU="));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString405(""), index, StringDecryptor.DecryptString405(""));
 			}
 			if (index >= items.Count)
 			{
-				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString405("aW5kZXg="), index, StringDecryptor.DecryptString405("SW5kZXggaXMgb3V0IG9mIHJhbmdl"));
+				throw new TrimmedArgumentOutOfRangeException(StringDecryptor.DecryptString405(""), index, StringDecryptor.DecryptString405(""));
 			}
 			if (IsReadOnly())
 			{
-				throw new JsonReadOnlyException(StringDecryptor.DecryptString405("SkFycmF5IGlzIHJlYWQgb25seQ=="));
+				throw new JsonReadOnlyException(StringDecryptor.DecryptString405(""));
 			}
 			items.RemoveAt(index);
 		}
@@ -338,12 +338,12 @@ namespace Leguar.TotalJSON
 		{
 			if (IsReadOnly())
 			{
-				throw new JsonReadOnlyException(StringDecryptor.DecryptString406("SkFycmF5IGlzIHJlYWQgb25seQ=="));
+				throw new JsonReadOnlyException(StringDecryptor.DecryptString406(""));
 			}
 			JsonValue value = ReflectionUtil.wk(obj);
 			if (value == null)
 			{
-				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString406("dmFsdWU="));
+				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString406(""));
 			}
 			for (int i = 0; i < items.Count; i++)
 			{
@@ -353,14 +353,14 @@ namespace Leguar.TotalJSON
 					return;
 				}
 			}
-			throw new TrimmedArgumentException(StringDecryptor.DecryptString406("SXRlbSBub3QgZm91bmQgaW4gSkFycmF5"), StringDecryptor.DecryptString406("dmFsdWU="));
+			throw new TrimmedArgumentException(StringDecryptor.DecryptString406(""), StringDecryptor.DecryptString406(""));
 		}
 
 		public void Clear()
 		{
 			if (IsReadOnly())
 			{
-				throw new JsonReadOnlyException(StringDecryptor.DecryptString407("SkFycmF5IGlzIHJlYWQgb25seQ=="));
+				throw new JsonReadOnlyException(StringDecryptor.DecryptString407(""));
 			}
 			items.Clear();
 		}
@@ -370,7 +370,7 @@ namespace Leguar.TotalJSON
 			JsonValue value = ReflectionUtil.wk(obj);
 			if (value == null)
 			{
-				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString408("dmFsdWU="));
+				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString408(""));
 			}
 			foreach (JsonValue item in items)
 			{
@@ -454,7 +454,7 @@ namespace Leguar.TotalJSON
 					array[i] = ((JNumber)items[i]).ToInt32();
 					continue;
 				}
-				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString410("aW50"));
+				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString410(""));
 			}
 			return array;
 		}
@@ -470,7 +470,7 @@ namespace Leguar.TotalJSON
 					array[i] = ((JNumber)items[i]).ToInt64();
 					continue;
 				}
-				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString411("bG9uZw=="));
+				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString411(""));
 			}
 			return array;
 		}
@@ -486,7 +486,7 @@ namespace Leguar.TotalJSON
 					array[i] = ((JNumber)items[i]).ToSingle();
 					continue;
 				}
-				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString412("ZmxvYXQ="));
+				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString412(""));
 			}
 			return array;
 		}
@@ -502,7 +502,7 @@ namespace Leguar.TotalJSON
 					array[i] = ((JNumber)items[i]).ToDouble();
 					continue;
 				}
-				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString413("ZG91Ymxl"));
+				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString413(""));
 			}
 			return array;
 		}
@@ -515,7 +515,7 @@ namespace Leguar.TotalJSON
 			{
 				if (!(items[i] is JNumber))
 				{
-					throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString414("ZGVjaW1hbA=="));
+					throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString414(""));
 				}
 				array[i] = ((JNumber)items[i]).ToDecimal();
 			}
@@ -553,7 +553,7 @@ namespace Leguar.TotalJSON
 					array[i] = ((JBoolean)items[i]).GetValue();
 					continue;
 				}
-				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString416("Ym9vbA=="));
+				throw new TrimmedInvalidCastException(i, items[i], StringDecryptor.DecryptString416(""));
 			}
 			return array;
 		}
@@ -629,7 +629,7 @@ namespace Leguar.TotalJSON
 		{
 			if (input == null)
 			{
-				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString418("aW5wdXQ="), StringDecryptor.DecryptString418("UGFyYW1ldGVyIGNhbiBub3QgYmUgbnVsbA=="));
+				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString418(""), StringDecryptor.DecryptString418(""));
 			}
 			return _Parse(input, null);
 		}
@@ -638,7 +638,7 @@ namespace Leguar.TotalJSON
 		{
 			if (input == null)
 			{
-				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString419("aW5wdXQ="), StringDecryptor.DecryptString419("UGFyYW1ldGVyIGNhbiBub3QgYmUgbnVsbA==") + JsonParseException.FormatMessage(options));
+				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString419(""), StringDecryptor.DecryptString419("") + JsonParseException.FormatMessage(options));
 			}
 			ExtendedOptions extendedOptions = new ExtendedOptions();
 			extendedOptions.bde(options);
@@ -649,11 +649,11 @@ namespace Leguar.TotalJSON
 		{
 			if (input == null)
 			{
-				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString420("aW5wdXQ="), StringDecryptor.DecryptString420("UGFyYW1ldGVyIGNhbiBub3QgYmUgbnVsbA==") + JsonParseException.DescribeOptions(options));
+				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString420(""), StringDecryptor.DecryptString420("") + JsonParseException.DescribeOptions(options));
 			}
 			if (options == null)
 			{
-				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString420("b3B0aW9ucw=="), StringDecryptor.DecryptString420("UGFyYW1ldGVyIGNhbiBub3QgYmUgbnVsbA==") + JsonParseException.DescribeOptions(options));
+				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString420(""), StringDecryptor.DecryptString420("") + JsonParseException.DescribeOptions(options));
 			}
 			return _Parse(input, options);
 		}
@@ -663,12 +663,12 @@ namespace Leguar.TotalJSON
 			int length = input.Length;
 			if (length == 0)
 			{
-				throw JsonParseException.CreateWithOptions(StringDecryptor.DecryptString421("SW5wdXQgc3RyaW5nIGlzIGVtcHR5"), options);
+				throw JsonParseException.CreateWithOptions(StringDecryptor.DecryptString421(""), options);
 			}
 			ParserFacade parser = new ParserFacade(input, options);
 			if (!parser.ContainsNonWhitespace())
 			{
-				throw JsonParseException.CreateWithOptions(StringDecryptor.DecryptString421("SW5wdXQgc3RyaW5nIG9mIGxlbmd0aCA=") + length + StringDecryptor.DecryptString421("IGNvbnRhaW5zIG9ubHkgd2hpdGVzcGFjZQ=="), options);
+				throw JsonParseException.CreateWithOptions(StringDecryptor.DecryptString421("") + length + StringDecryptor.DecryptString421(""), options);
 			}
 			JArray result = ParseArray(parser, isTopLevel: true);
 			if (!parser.IsStrictMode())
@@ -690,11 +690,11 @@ namespace Leguar.TotalJSON
 			{
 				if (!positionalReader.TryReadNonWhitespace(out ch))
 				{
-					throw JsonParseException.CreateWithReader(StringDecryptor.DecryptString422("N28gSlNPTiBhcnJheSBmb3VuZA=="), reader);
+					throw JsonParseException.CreateWithReader(StringDecryptor.DecryptString422(""), reader);
 				}
 				if (ch != '[')
 				{
-					throw JsonParseException.CreateWithReader(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + ch + StringDecryptor.DecryptString422("XiwgZXhwZWN0ZWQgJ1sn"), reader);
+					throw JsonParseException.CreateWithReader(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + ch + StringDecryptor.DecryptString422(""), reader);
 				}
 			}
 			JArray jArray = new JArray();
@@ -717,7 +717,7 @@ namespace Leguar.TotalJSON
 					break;
 				}
 			}
-			throw JsonParseException.CreateWithContext(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + ch + StringDecryptor.DecryptString422("XiwgZXhwZWN0ZWQgJywnIG9yICddJw=="), reader);
+			throw JsonParseException.CreateWithContext(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + ch + StringDecryptor.DecryptString422(""), reader);
 		}
 
 		public static JArray FromObject(object value)
@@ -730,11 +730,11 @@ namespace Leguar.TotalJSON
 			JsonValue jsonValue = ReflectionUtil.wl(value, options);
 			if (jsonValue == null)
 			{
-				throw new JsonTypeException(StringDecryptor.DecryptString423("T2JqZWN0IGNhbiBub3QgYmUgc2VyaWFsaXplZA=="), value, StringDecryptor.DecryptString423("dmFsdWU="));
+				throw new JsonTypeException(StringDecryptor.DecryptString423(""), value, StringDecryptor.DecryptString423(""));
 			}
 			if (!(jsonValue is JArray))
 			{
-				throw new JsonTypeException(StringDecryptor.DecryptString423("T2JqZWN0IGlzIG5vdCBzZXJpYWxpemVkIGFzIEpBcnJheQ=="), value, StringDecryptor.DecryptString423("dmFsdWU="));
+				throw new JsonTypeException(StringDecryptor.DecryptString423(""), value, StringDecryptor.DecryptString423(""));
 			}
 			return (JArray)jsonValue;
 		}
