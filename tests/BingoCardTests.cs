@@ -17,9 +17,9 @@ public class BingoCardTests
         return card;
     }
 
-    static bool[] Quadras(BingoCard c) => new[] { c.PairGroupOneNearFull, c.PairGroupTwoNearFull, c.PairGroupThreeNearFull };
+    static bool[] NearFullRows(BingoCard c) => new[] { c.PairGroupOneNearFull, c.PairGroupTwoNearFull, c.PairGroupThreeNearFull };
 
-    static bool[] Lines(BingoCard c) => new[] { c.GroupOneFull, c.GroupTwoFull, c.GroupThreeFull };
+    static bool[] FullRows(BingoCard c) => new[] { c.GroupOneFull, c.GroupTwoFull, c.GroupThreeFull };
 
     [Fact]
     public void MarkNumberMarksOnlyItsCell()
@@ -33,39 +33,39 @@ public class BingoCardTests
     [InlineData(0)]
     [InlineData(1)]
     [InlineData(2)]
-    public void FourInARowIsAQuadraOnlyInThatRow(int row)
+    public void FourInARowMakesOnlyThatRowNearFull(int row)
     {
         int first = row * 5 + 1;
         BingoCard card = Card(first, first + 1, first + 2, first + 4);
         bool[] expected = new bool[3];
         expected[row] = true;
-        Assert.Equal(expected, Quadras(card));
-        Assert.Equal(new bool[3], Lines(card));
+        Assert.Equal(expected, NearFullRows(card));
+        Assert.Equal(new bool[3], FullRows(card));
     }
 
     [Theory]
     [InlineData(0)]
     [InlineData(1)]
     [InlineData(2)]
-    public void FiveInARowIsALine(int row)
+    public void FiveInARowMakesThatRowFull(int row)
     {
         int first = row * 5 + 1;
         BingoCard card = Card(first, first + 1, first + 2, first + 3, first + 4);
         bool[] expected = new bool[3];
         expected[row] = true;
-        Assert.Equal(expected, Lines(card));
-        Assert.Equal(expected, Quadras(card));
+        Assert.Equal(expected, FullRows(card));
+        Assert.Equal(expected, NearFullRows(card));
         Assert.False(card.AllMarked);
     }
 
     [Fact]
-    public void FourSpreadOverRowsIsNoQuadra()
+    public void FourSpreadOverRowsMakeNoRowNearFull()
     {
-        Assert.Equal(new bool[3], Quadras(Card(1, 2, 6, 7, 11, 12)));
+        Assert.Equal(new bool[3], NearFullRows(Card(1, 2, 6, 7, 11, 12)));
     }
 
     [Fact]
-    public void AllFifteenIsABingo()
+    public void AllFifteenMarkTheWholeCard()
     {
         Assert.False(Card(1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14).AllMarked);
         Assert.True(Card(1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15).AllMarked);
@@ -82,7 +82,7 @@ public class BingoCardTests
     }
 
     [Fact]
-    public void ScoreIsTheBestRowBeforeTheLineAndAllMarksAfter()
+    public void ScoreIsTheBestRowBeforeAFullRowAndAllMarksAfter()
     {
         BingoCard card = Card(1, 6, 7, 8, 11, 12);
         Assert.Equal(3, card.ComputeScore(-1));
