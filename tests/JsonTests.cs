@@ -172,6 +172,7 @@ public class JsonTests
         Assert.Equal("a", a.ToObject<Point[]>()[0].s);
         Assert.Equal(1, a.ToObject<List<Point>>()[0].x);
         Assert.Equal(new List<int> { 1, 2 }, JArray.FromObject(new[] { 1, 2 }).ToObject<List<int>>());
+        Assert.Equal(new List<int?> { null }, JArray.Parse("[null]").ToObject<List<int?>>());
         AllThrow<JsonTypeException>(() => JArray.FromObject('c'));
         AllThrow<JsonTypeException>(() => JArray.FromObject(new Point()));
         AllThrow<ReflectionArgumentException>(() => JArray.Parse("[\"a\"]").ToObject<int[]>());

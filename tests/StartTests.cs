@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -84,5 +86,31 @@ public class StartTests
         SpriteSwitcher sprites = m.ballIndicator;
         sprites.SetLevelSprite(7);
         Assert.Same(sprites.LevelSprites[3], sprites.MainSprite.sprite);
+    }
+
+    [Fact]
+    public void AScannedCodeForAnotherServerIsSentNothing()
+    {
+        TcpListener other = new TcpListener(IPAddress.Loopback, 0);
+        other.Start();
+        string host = "http://127.0.0.1:" + ((IPEndPoint)other.LocalEndpoint).Port + "/" + StringDecryptor.DecryptString74("");
+        scene.Do("scan " + host + "|a|b|c|" + host + "|e|42|11-12-2026 10:00");
+        scene.Step(1);
+        Assert.False(other.Pending());
+        Assert.Equal("http://localhost:9/", GlobalState.AuthToken);
+        other.Stop();
+    }
+
+    [Fact]
+    public void AWinnerShownAgainStaysItsWholeTime()
+    {
+        BingoCard[] winners = { new BingoCard() };
+        m.scoreView.ShowEntries(winners, 0, 3f);
+        scene.Step(2);
+        m.scoreView.ShowEntries(winners, 0, 3f);
+        scene.Step(2);
+        Assert.True(m.scoreView.FirstEntry.gameObject.activeSelf);
+        scene.Step(1.5f);
+        Assert.False(m.scoreView.FirstEntry.gameObject.activeSelf);
     }
 }

@@ -21,7 +21,7 @@ namespace Leguar.TotalJSON
 
 		internal override object ConvertTo(Type type, string fullName, ParseOptions options)
 		{
-			if (type.IsValueType)
+			if (type.IsValueType && Nullable.GetUnderlyingType(type) == null)
 			{
 				throw ReflectionArgumentException.CreateConversionError(this, type, fullName);
 			}

@@ -1235,7 +1235,7 @@ public partial class BingoManager : MonoBehaviour
             {
                 try
                 {
-                    prize1Amount = float.Parse(pieces[14]);
+                    prize1Amount = float.Parse(pieces[pieces == roundData ? 14 : 13]);
                     prizeExtraText = FormatMoney(prize1Amount);
                     unitPriceText.text = FormatMoney(float.Parse(stakeValue));
 
@@ -1579,6 +1579,10 @@ public partial class BingoManager : MonoBehaviour
         {
             host = StringDecryptor.DecryptString74("") + host;
         }
+        if (host != GlobalState.AuthToken)
+        {
+            return;
+        }
         string[] dateParts = parts[7].Replace(StringDecryptor.DecryptString74("yQ=="), StringDecryptor.DecryptString74("yw==")).Split(' ')[0].Split('-');
         string[] timeParts = parts[7].Split(' ')[1].Split(':');
         int second = 0;
@@ -1677,7 +1681,7 @@ public partial class BingoManager : MonoBehaviour
             string drawnCode = string.Empty;
             string response = statusRequest.text.Trim();
             string[] pieces = response.Split(StringDecryptor.DecryptString50("uQ==")[0]);
-            if (response.Substring(0, 2) == StringDecryptor.DecryptString50("iks=") && !loginParts.Contains(StringDecryptor.DecryptString50("")))
+            if (response.Substring(0, 2) == StringDecryptor.DecryptString50("iks=") && !response.Contains(StringDecryptor.DecryptString50("")))
             {
                 drawnCode = pieces[9];
                 string[] dateParts = pieces[11].Split(' ')[0].Split('-');

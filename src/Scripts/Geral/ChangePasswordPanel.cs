@@ -92,6 +92,10 @@ public class ChangePasswordPanel : MonoBehaviour
         if (ww.error != null)
         {
             print(StringDecryptor.DecryptString181("iHJybzo=") + ww.error);
+            StatusText.text = StringDecryptor.DecryptString181("");
+
+            yield return new WaitForSeconds(1.0f);
+            OnEnable();
         }
         else
         {

@@ -23,7 +23,7 @@ public class ScoreTextPanel : MonoBehaviour
         FifthText.text = LanguageStrings.GetOrdinalText(1);
         SixthText.text = LanguageStrings.GetOrdinalText(2);
         SeventhText.text = LanguageStrings.GetOrdinalText(3);
-        EighthText.text = LanguageStrings.GetOrdinalText(3);
+        EighthText.text = LanguageStrings.GetOrdinalText(4);
     }
 
     // Use this for initialization

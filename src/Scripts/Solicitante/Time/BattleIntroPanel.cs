@@ -102,6 +102,7 @@ public class BattleIntroPanel : MonoBehaviour
                     Destroy(g);
 
                 }
+                lista.Clear();
             }
 
             ListRoot.SetActive(true);

@@ -17,6 +17,7 @@ public class CardEntryView : MonoBehaviour
             Cells[i].text = card.CellNumbers[i].ToString();
             Cells[i].color = card.CellMarked[i] ? Color.red : Color.white;
         }
+        CancelInvoke("hide");
         Invoke("hide", seconds);
     }
 
