@@ -156,7 +156,7 @@ public class Scene
         if (w[0] != "wait" && w[0] != "print" && m.historyPanel.activeSelf)
         {
             m.timerView.deInit();
-            m.historyPanel.GetComponent<IdleBase>().rd(false);
+            m.historyPanel.GetComponent<IdleBase>().SetVisible(false);
         }
         try
         {

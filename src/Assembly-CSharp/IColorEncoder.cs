@@ -2,5 +2,5 @@ using UnityEngine;
 
 public interface IColorEncoder
 {
-    dv Encode(Color32[] pixels, int width, int height);
+    EncodedFrame Encode(Color32[] pixels, int width, int height);
 }

@@ -9,7 +9,7 @@ public interface IVideoPlayer
     PlaybackState PlaybackState { get; }
     IColorEncoder Encoder { get; }
     IFrameSource FrameSource { get; }
-    dz Audio { get; }
+    AudioSource Audio { get; }
 
     void Log(Action<string, string> logger);
     void Initialize();

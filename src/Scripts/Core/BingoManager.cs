@@ -11,7 +11,7 @@ public partial class BingoManager : MonoBehaviour
     public VideoBase connectionManager;
     public GameObject loadingScreen;
     public GameObject errorPanel;
-    public global::d progressBar;
+    public ProgressBar progressBar;
     public SummaryDisplay timerView;
     public PrizeHighlighter prizeFlasher;
     public ButtonSpriteSwitcher2 progressIndicator;
@@ -20,7 +20,7 @@ public partial class BingoManager : MonoBehaviour
     public DetailTextPanel summaryPanel;
     public ReportScreen refreshPanel;
     public SpriteSwitcher ballIndicator;
-    public global::e messageDialog;
+    public TimedMessage messageDialog;
     public MessagePopup alertDialog;
     public ObjectGroupToggler prizeBoard;
     public Button confirmButton, replayButton, cancelButton;
@@ -46,7 +46,7 @@ public partial class BingoManager : MonoBehaviour
     public PictureViewer ballSpinner;
     public GameObject ballTemplate;
     public Transform ballSpawnPoint;
-    public global::f drawCounter;
+    public DrawnNumbersBoard drawCounter;
     public SoundPlayer soundPlayer;
 
     public GameObject rowTemplate;
@@ -242,7 +242,7 @@ public partial class BingoManager : MonoBehaviour
         Application.runInBackground = true;
         Screen.fullScreen = true;
         splashPanel.SetActive(true);
-        drawCounter.e();
+        drawCounter.Build();
         cardObjects.Clear();
         ballSpinner.ShowPlaceholder();
         spawnedBalls.Clear();
@@ -643,7 +643,7 @@ public partial class BingoManager : MonoBehaviour
         numberBall.SetNumber(number);
         ballSpinner.ShowPicture(number);
         ApplyDrawnNumber(number);
-        drawCounter.ac(number - 1);
+        drawCounter.Mark(number - 1);
         ball.SetActive(true);
         numberBall.autoMove = false;
     }
@@ -699,7 +699,7 @@ public partial class BingoManager : MonoBehaviour
         }
         ResetCardObjects();
         spawnedBalls.Clear();
-        drawCounter.g();
+        drawCounter.ClearMarks();
         currentNumber = 0;
         currentPrize = -1;
         prize1Awarded = false;
@@ -756,7 +756,7 @@ public partial class BingoManager : MonoBehaviour
         {
             if (timerView)
                 timerView.deInit();
-            historyPanel.GetComponent<IdleBase>().rd(false);
+            historyPanel.GetComponent<IdleBase>().SetVisible(false);
             idleTicks = 0;
         }
 
@@ -817,7 +817,7 @@ public partial class BingoManager : MonoBehaviour
         }
         ResetCardObjects();
         spawnedBalls.Clear();
-        drawCounter.g();
+        drawCounter.ClearMarks();
     }
 
     IEnumerator FetchRound()
@@ -1053,7 +1053,7 @@ public partial class BingoManager : MonoBehaviour
                         LoadPlayerCards();
                         if (timerView)
                             timerView.deInit();
-                        historyPanel.GetComponent<IdleBase>().rd(false);
+                        historyPanel.GetComponent<IdleBase>().SetVisible(false);
                         timerOverlay.gameObject.SetActive(false);
                         StartDraw();
                         loginPanel.SetActive(false);
@@ -1205,7 +1205,7 @@ public partial class BingoManager : MonoBehaviour
                     }
                     if (!historyPanel.activeSelf)
                     {
-                        historyPanel.GetComponent<IdleBase>().rd(true);
+                        historyPanel.GetComponent<IdleBase>().SetVisible(true);
                     }
                 }
                 if (pieces.Count() > 5)
@@ -1404,7 +1404,7 @@ public partial class BingoManager : MonoBehaviour
                     replayActive = true;
                     LoadPlayerCards();
                     drawSequence = pieces[9].Split(StringDecryptor.DecryptString49("Tg==")[0]);
-                    historyPanel.GetComponent<IdleBase>().rd(false);
+                    historyPanel.GetComponent<IdleBase>().SetVisible(false);
                     if (timerView)
                         timerView.deInit();
                     timerOverlay.gameObject.SetActive(false);
@@ -1709,22 +1709,22 @@ public partial class BingoManager : MonoBehaviour
             {
                 StartCoroutine(EnterRound(roundCode));
                 messageDialog.bs = 5;
-                messageDialog.d(LanguageStrings.GetPhrase005());
+                messageDialog.ShowMessage(LanguageStrings.GetPhrase005());
             }
             else
             {
                 TimeSpan remaining = scheduledTime - clockTime;
                 if (remaining.TotalSeconds < 0d)
                 {
-                    connectionManager.ri(new VideoBase.a(OnConnectionResult));
-                    connectionManager.rh(new VideoBase.a(OnConnectionResult));
-                    connectionManager.rj(LanguageStrings.GetPhrase056().Replace(StringDecryptor.DecryptString50("4HI="), roundCode), roundCode, targetUrl);
+                    connectionManager.RemoveHandler(new VideoBase.ResultHandler(OnConnectionResult));
+                    connectionManager.AddHandler(new VideoBase.ResultHandler(OnConnectionResult));
+                    connectionManager.Show(LanguageStrings.GetPhrase056().Replace(StringDecryptor.DecryptString50("4HI="), roundCode), roundCode, targetUrl);
                 }
                 else
                 {
                     Debug.LogError(string.Concat(new object[] { clockTime, StringDecryptor.DecryptString50("5Q=="), scheduledTime, StringDecryptor.DecryptString50("5Q=="), remaining.TotalSeconds }));
                     messageDialog.bs = 5;
-                    messageDialog.d(LanguageStrings.GetPhrase006());
+                    messageDialog.ShowMessage(LanguageStrings.GetPhrase006());
                     contagemTempo();
                     StartCoroutine(FetchRound());
                 }
@@ -1844,7 +1844,7 @@ public partial class BingoManager : MonoBehaviour
                 replayActive = true;
                 LoadPlayerCards();
                 drawSequence = pieces[9].Split(StringDecryptor.DecryptString51("uw==")[0]);
-                historyPanel.GetComponent<IdleBase>().rd(false);
+                historyPanel.GetComponent<IdleBase>().SetVisible(false);
                 if (timerView)
                     timerView.deInit();
                 timerOverlay.gameObject.SetActive(false);
@@ -2038,7 +2038,7 @@ public partial class BingoManager : MonoBehaviour
             reset();
             return;
         }
-        historyPanel.GetComponent<IdleBase>().rd(false);
+        historyPanel.GetComponent<IdleBase>().SetVisible(false);
         if (timerView)
             timerView.deInit();
         drawStarted = true;
@@ -2095,7 +2095,7 @@ public partial class BingoManager : MonoBehaviour
         isReplay = true;
         updateWinnerList();
         RemoveStaleCards();
-        drawCounter.g();
+        drawCounter.ClearMarks();
         Invoke(StringDecryptor.DecryptString75("RG9ydFRpbWVy"), 10f);
     }
 
@@ -2449,12 +2449,12 @@ public partial class BingoManager : MonoBehaviour
                 print(StringDecryptor.DecryptString57(""));
                 print(StringDecryptor.DecryptString57("t3Jybzo=") + balanceRequest.error);
             }
-            messageDialog.d(LanguageStrings.GetPhrase009().Replace(StringDecryptor.DecryptString57("13FudA=="), purchaseCount.ToString()).Replace(StringDecryptor.DecryptString57("13Jk"), roundIdValue));
+            messageDialog.ShowMessage(LanguageStrings.GetPhrase009().Replace(StringDecryptor.DecryptString57("13FudA=="), purchaseCount.ToString()).Replace(StringDecryptor.DecryptString57("13Jk"), roundIdValue));
         }
         else
         {
             ResetScreen();
-            messageDialog.d(LanguageStrings.GetPhrase010().Replace(StringDecryptor.DecryptString57("12NvZA=="), pieces[1]));
+            messageDialog.ShowMessage(LanguageStrings.GetPhrase010().Replace(StringDecryptor.DecryptString57("12NvZA=="), pieces[1]));
         }
     }
 
@@ -2547,11 +2547,11 @@ public partial class BingoManager : MonoBehaviour
             rewardA = pieces[6];
             rewardB = pieces[7];
             rewardC = pieces[8];
-            messageDialog.d(LanguageStrings.GetPhrase009().Replace(StringDecryptor.DecryptString58("HnFudA=="), scheduledCount.ToString()).Replace(StringDecryptor.DecryptString58("HnJk"), scheduledRound));
+            messageDialog.ShowMessage(LanguageStrings.GetPhrase009().Replace(StringDecryptor.DecryptString58("HnFudA=="), scheduledCount.ToString()).Replace(StringDecryptor.DecryptString58("HnJk"), scheduledRound));
         }
         else
         {
-            messageDialog.d(LanguageStrings.GetPhrase010().Replace(StringDecryptor.DecryptString58(""), pieces[1]));
+            messageDialog.ShowMessage(LanguageStrings.GetPhrase010().Replace(StringDecryptor.DecryptString58(""), pieces[1]));
         }
     }
 
@@ -2585,7 +2585,7 @@ public partial class BingoManager : MonoBehaviour
         timerOverlay.gameObject.SetActive(false);
         if (timerView)
             timerView.deInit();
-        historyPanel.GetComponent<IdleBase>().rd(false);
+        historyPanel.GetComponent<IdleBase>().SetVisible(false);
         CancelInvoke(StringDecryptor.DecryptString101(""));
         reset();
     }
@@ -2605,7 +2605,7 @@ public partial class BingoManager : MonoBehaviour
         {
             print(StringDecryptor.DecryptString59(""));
             print(StringDecryptor.DecryptString59("KHJybzo=") + request.error);
-            messageDialog.d(string.Concat(LanguageStrings.GetPhrase007(), StringDecryptor.DecryptString59("TSg="), request.error, StringDecryptor.DecryptString59("RA==")));
+            messageDialog.ShowMessage(string.Concat(LanguageStrings.GetPhrase007(), StringDecryptor.DecryptString59("TSg="), request.error, StringDecryptor.DecryptString59("RA==")));
         }
         else
         {
@@ -2652,25 +2652,25 @@ public partial class BingoManager : MonoBehaviour
             }
             else if (status == StringDecryptor.DecryptString59("I09TSQ=="))
             {
-                messageDialog.d(LanguageStrings.GetPhrase111());
+                messageDialog.ShowMessage(LanguageStrings.GetPhrase111());
                 loginFailed = true;
                 Debug.Log(StringDecryptor.DecryptString59("KHJybyBsb2dpbjogTk9TSQ=="));
             }
             else if (status == StringDecryptor.DecryptString59("I09TSA=="))
             {
-                messageDialog.d(LanguageStrings.GetPhrase112());
+                messageDialog.ShowMessage(LanguageStrings.GetPhrase112());
                 loginFailed = true;
                 Debug.Log(StringDecryptor.DecryptString59("KHJybyBsb2dpbjogTk9TSA=="));
             }
             else if (status == StringDecryptor.DecryptString59(""))
             {
-                messageDialog.d(LanguageStrings.GetPhrase012());
+                messageDialog.ShowMessage(LanguageStrings.GetPhrase012());
                 loginFailed = true;
                 Debug.Log(StringDecryptor.DecryptString59(""));
             }
             else
             {
-                messageDialog.d(LanguageStrings.GetPhrase113());
+                messageDialog.ShowMessage(LanguageStrings.GetPhrase113());
                 loginFailed = true;
             }
             contagemTempo();
@@ -2769,7 +2769,7 @@ public partial class BingoManager : MonoBehaviour
             timerOverlay.SetTexts(roundIdText.text, prizeLabels[0].text, prizeLabels[1].text, prizeLabels[2].text, prizeValueText.text, extraPrizeText.text);
             if (timerView)
                 timerView.deInit();
-            historyPanel.GetComponent<IdleBase>().rd(false);
+            historyPanel.GetComponent<IdleBase>().SetVisible(false);
         }
         if (ts.TotalSeconds > 0d)
         {
@@ -2792,7 +2792,7 @@ public partial class BingoManager : MonoBehaviour
             idleTicks++;
             if (ts.TotalMinutes > 0d && !timerOverlay.gameObject.activeSelf && !isReplay && !replayActive && idleTicks > 59)
             {
-                historyPanel.GetComponent<IdleBase>().rd(true);
+                historyPanel.GetComponent<IdleBase>().SetVisible(true);
                 if (timerView)
                     timerView.Init();
                 idleTicks = 0;

@@ -4,10 +4,10 @@ public class IdleBase : MonoBehaviour
 {
     public WinnerBoard Winners;
 
-    public void rd(bool a)
+    public void SetVisible(bool visible)
     {
-        gameObject.SetActive(a);
-        if (a)
+        gameObject.SetActive(visible);
+        if (visible)
         {
             Winners.Show();
         }

@@ -4,22 +4,22 @@ using UnityEngine.UI;
 
 public class VideoBase : MonoBehaviour
 {
-    public delegate void a(bool success, string code, string url);
+    public delegate void ResultHandler(bool success, string code, string url);
 
     public Text MessageText;
-    private a callback;
+    private ResultHandler callback;
 
-    public void ri(a b)
+    public void RemoveHandler(ResultHandler handler)
     {
-        callback -= b;
+        callback -= handler;
     }
 
-    public void rh(a b)
+    public void AddHandler(ResultHandler handler)
     {
-        callback += b;
+        callback += handler;
     }
 
-    public void rj(string message, string code, string url)
+    public void Show(string message, string code, string url)
     {
         MessageText.text = message;
         gameObject.SetActive(true);

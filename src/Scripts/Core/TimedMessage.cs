@@ -2,14 +2,14 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class e : MonoBehaviour
+public class TimedMessage : MonoBehaviour
 {
     public Text MessageText;
     public int bs = 3;
 
-    public void d(string a)
+    public void ShowMessage(string message)
     {
-        MessageText.text = a;
+        MessageText.text = message;
         gameObject.SetActive(true);
         StopAllCoroutines();
         StartCoroutine(hide());

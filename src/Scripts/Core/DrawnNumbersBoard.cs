@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class f : MonoBehaviour
+public class DrawnNumbersBoard : MonoBehaviour
 {
     public Spawner Grid;
     public GameObject NumberTemplate;
     List<Text> numbers = new List<Text>();
 
-    public void e()
+    public void Build()
     {
         for (int i = 0; i < 90; i++)
         {
@@ -18,7 +18,7 @@ public class f : MonoBehaviour
         }
     }
 
-    public void g()
+    public void ClearMarks()
     {
         foreach (Text number in numbers)
         {
@@ -26,7 +26,7 @@ public class f : MonoBehaviour
         }
     }
 
-    public void ac(int i)
+    public void Mark(int i)
     {
         numbers[i].color = Color.red;
     }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class d : MonoBehaviour
+public class ProgressBar : MonoBehaviour
 {
     public Scrollbar Bar;
     public Text Label;
