@@ -45,7 +45,7 @@ public class JsonTests
     {
         Assert.Equal(1, JArray.Parse("[1]", "cfg").Count());
         ExtendedOptions options = new ExtendedOptions();
-        options.bde("cfg");
+        options.SetDebugId("cfg");
         Assert.Throws<JsonParseException>(() => JArray.Parse("x", options));
         AllThrow<TrimmedArgumentNullException>(() => JArray.Parse(null), () => JArray.Parse(null, "cfg"),
             () => JArray.Parse(null, options), () => JArray.Parse("[]", (ExtendedOptions)null));

@@ -2,28 +2,28 @@ public class ExtendedOptions
 {
 	private string debugId;
 
-	internal int bdb()
+	internal int GetStartPosition()
 	{
 		return 0;
 	}
 
-	internal bool bcz()
+	internal bool NormalizesLiterals()
 	{
 		return false;
 	}
 
-	internal bool bdd()
+	internal bool AllowsTrailingText()
 	{
 		return false;
 	}
 
-	internal string bdf()
+	internal string GetDebugId()
 	{
 		return debugId;
 	}
 
-	public void bde(string a)
+	public void SetDebugId(string debugId)
 	{
-		debugId = a;
+		this.debugId = debugId;
 	}
 }

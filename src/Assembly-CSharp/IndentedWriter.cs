@@ -10,85 +10,85 @@ internal class IndentedWriter
     private int indentLevel;
     private string newLine;
 
-    internal IndentedWriter(WriteOptions a)
+    internal IndentedWriter(WriteOptions options)
     {
-        options = a;
+        this.options = options;
         builder = new StringBuilder();
-        if (a.get_SortKeys())
+        if (options.IsPretty())
         {
-            if (a.get_EscapeUnicode())
+            if (options.UsesTabs())
             {
                 indentString = StringDecryptor.DecryptString360("Wg==");
             }
             else
             {
-                indentString = new string(' ', a.get_IndentSize());
+                indentString = new string(' ', options.GetIndentSize());
             }
             indentLevel = 0;
         }
         newLine = GetNewLine();
     }
 
-    internal void AppendChar(char a)
+    internal void AppendChar(char ch)
     {
-        builder.Append(a);
+        builder.Append(ch);
     }
 
-    internal void AppendCharWithSpace(char a, bool b)
+    internal void AppendCharWithSpace(char ch, bool space)
     {
-        builder.Append(a);
-        if (b && options.get_SortKeys())
+        builder.Append(ch);
+        if (space && options.IsPretty())
         {
             builder.Append(' ');
         }
     }
 
-    internal void AppendString(string a)
+    internal void AppendString(string text)
     {
-        builder.Append(a);
+        builder.Append(text);
     }
 
-    internal void AppendPair(char a, char b)
+    internal void AppendPair(char open, char close)
     {
-        builder.Append(a);
-        if (options.get_SortKeys())
+        builder.Append(open);
+        if (options.IsPretty())
         {
             builder.Append(' ');
         }
-        builder.Append(b);
+        builder.Append(close);
     }
 
-    internal void AppendCharIndented(char a, int b)
+    internal void AppendCharIndented(char ch, int indentChange)
     {
-        builder.Append(a);
-        if (options.get_SortKeys())
+        builder.Append(ch);
+        if (options.IsPretty())
         {
             builder.Append(newLine);
-            indentLevel += b;
-            for (int ag = 0; ag < indentLevel; ag++)
+            indentLevel += indentChange;
+            for (int i = 0; i < indentLevel; i++)
             {
                 builder.Append(indentString);
             }
         }
     }
 
-    internal void IndentAndAppendChar(int a, char b)
+    internal void IndentAndAppendChar(int indentChange, char ch)
     {
-        if (options.get_SortKeys())
+        if (options.IsPretty())
         {
             builder.Append(newLine);
-            indentLevel += a;
-            for (int ag = 0; ag < indentLevel; ag++)
+            indentLevel += indentChange;
+            for (int i = 0; i < indentLevel; i++)
             {
                 builder.Append(indentString);
             }
         }
-        builder.Append(b);
+        builder.Append(ch);
     }
 
     internal bool IsIndentationOff()
     {
-        return options.get_PrettyPrint();
+        return options.IsIndentationOff();
     }
 
     internal string Build()
@@ -98,15 +98,15 @@ internal class IndentedWriter
 
     private string GetNewLine()
     {
-        if (options.get_Format() == default(WriteOptions.FormatMode))
+        if (options.GetFormat() == default(WriteOptions.FormatMode))
         {
             return Environment.NewLine;
         }
-        else if (options.get_Format() == WriteOptions.FormatMode.Compact)
+        else if (options.GetFormat() == WriteOptions.FormatMode.Compact)
         {
             return StringDecryptor.DecryptString361("/A==");
         }
-        else if (options.get_Format() == WriteOptions.FormatMode.Full)
+        else if (options.GetFormat() == WriteOptions.FormatMode.Full)
         {
             return StringDecryptor.DecryptString361("+wo=");
         }

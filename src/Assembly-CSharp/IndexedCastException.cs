@@ -1,10 +1,10 @@
 public class IndexedCastException : TrimmedInvalidCastException
 {
-    internal IndexedCastException(string a, string b, string c) : base(StringDecryptor.DecryptString379("") + a + StringDecryptor.DecryptString379("fCBhcyA=") + b + StringDecryptor.DecryptString379("") + c)
+    internal IndexedCastException(string key, string typeName, string suffix) : base(StringDecryptor.DecryptString379("") + key + StringDecryptor.DecryptString379("fCBhcyA=") + typeName + StringDecryptor.DecryptString379("") + suffix)
 	{
 	}
 
-	internal IndexedCastException(int a, string b) : base(StringDecryptor.DecryptString380("") + a + StringDecryptor.DecryptString380("9GFzIA==") + b + StringDecryptor.DecryptString380(""))
+	internal IndexedCastException(int index, string typeName) : base(StringDecryptor.DecryptString380("") + index + StringDecryptor.DecryptString380("9GFzIA==") + typeName + StringDecryptor.DecryptString380(""))
 	{
 	}
 

@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace Leguar.TotalJSON
 {
-	[DefaultMember("Item")]
 	public class JArray : JsonValue
 	{
 		private List<JsonValue> items;
@@ -42,7 +40,7 @@ namespace Leguar.TotalJSON
 			}
 			for (int i = 0; i < arrayList.Count; i++)
 			{
-				JsonValue value = ReflectionUtil.wk(arrayList[i]);
+				JsonValue value = ReflectionUtil.FromValue(arrayList[i]);
 				if (value == null)
 				{
 					throw new JsonUnknownTypeException(arrayList[i], StringDecryptor.DecryptString391("") + i + StringDecryptor.DecryptString391("nA=="));
@@ -100,15 +98,11 @@ namespace Leguar.TotalJSON
 		public override int GetHashCode()
 		{
 			int num = 103;
-			using (List<JsonValue>.Enumerator enumerator = items.GetEnumerator())
+			foreach (JsonValue item in items)
 			{
-				while (enumerator.MoveNext())
-				{
-					JsonValue current = enumerator.Current;
-					num ^= current.GetHashCode();
-				}
-				return num;
+				num ^= item.GetHashCode();
 			}
+			return num;
 		}
 
 		public JsonValue GetElement(int index)
@@ -233,7 +227,7 @@ namespace Leguar.TotalJSON
 			{
 				throw new TrimmedArgumentException(StringDecryptor.DecryptString402(""), StringDecryptor.DecryptString402("HWFsdWU="));
 			}
-			JsonValue value = ReflectionUtil.wk(obj);
+			JsonValue value = ReflectionUtil.FromValue(obj);
 			if (value == null)
 			{
 				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString402("HWFsdWU="));
@@ -267,7 +261,7 @@ namespace Leguar.TotalJSON
 			{
 				throw new TrimmedArgumentException(StringDecryptor.DecryptString403(""), StringDecryptor.DecryptString403(""));
 			}
-			JsonValue value = ReflectionUtil.wk(obj);
+			JsonValue value = ReflectionUtil.FromValue(obj);
 			if (value == null)
 			{
 				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString403(""));
@@ -301,7 +295,7 @@ namespace Leguar.TotalJSON
 			{
 				throw new TrimmedArgumentException(StringDecryptor.DecryptString404(""), StringDecryptor.DecryptString404(""));
 			}
-			JsonValue value = ReflectionUtil.wk(obj);
+			JsonValue value = ReflectionUtil.FromValue(obj);
 			if (value == null)
 			{
 				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString404(""));
@@ -340,7 +334,7 @@ namespace Leguar.TotalJSON
 			{
 				throw new JsonReadOnlyException(StringDecryptor.DecryptString406(""));
 			}
-			JsonValue value = ReflectionUtil.wk(obj);
+			JsonValue value = ReflectionUtil.FromValue(obj);
 			if (value == null)
 			{
 				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString406(""));
@@ -367,7 +361,7 @@ namespace Leguar.TotalJSON
 
 		public bool Contains(object obj)
 		{
-			JsonValue value = ReflectionUtil.wk(obj);
+			JsonValue value = ReflectionUtil.FromValue(obj);
 			if (value == null)
 			{
 				throw new JsonUnknownTypeException(obj, StringDecryptor.DecryptString408(""));
@@ -595,7 +589,7 @@ namespace Leguar.TotalJSON
 		public string ToPrettyJson()
 		{
 			WriteOptions options = new WriteOptions();
-			options.SortKeys = true;
+			options.Pretty = true;
 			return ToJson(options);
 		}
 
@@ -604,12 +598,12 @@ namespace Leguar.TotalJSON
 			if (items.Count > 0)
 			{
 				w.AppendCharIndented('[', 1);
-				bool flag = true;
+				bool first = true;
 				foreach (JsonValue item in items)
 				{
-					if (flag)
+					if (first)
 					{
-						flag = false;
+						first = false;
 					}
 					else
 					{
@@ -631,7 +625,7 @@ namespace Leguar.TotalJSON
 			{
 				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString418(""), StringDecryptor.DecryptString418(""));
 			}
-			return _Parse(input, null);
+			return ParseInput(input, null);
 		}
 
 		public static JArray Parse(string input, string options)
@@ -641,8 +635,8 @@ namespace Leguar.TotalJSON
 				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString419(""), StringDecryptor.DecryptString419("") + JsonParseException.FormatMessage(options));
 			}
 			ExtendedOptions extendedOptions = new ExtendedOptions();
-			extendedOptions.bde(options);
-			return _Parse(input, extendedOptions);
+			extendedOptions.SetDebugId(options);
+			return ParseInput(input, extendedOptions);
 		}
 
 		public static JArray Parse(string input, ExtendedOptions options)
@@ -655,10 +649,10 @@ namespace Leguar.TotalJSON
 			{
 				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString420(""), StringDecryptor.DecryptString420("") + JsonParseException.DescribeOptions(options));
 			}
-			return _Parse(input, options);
+			return ParseInput(input, options);
 		}
 
-		private static JArray _Parse(string input, ExtendedOptions options)
+		private static JArray ParseInput(string input, ExtendedOptions options)
 		{
 			int length = input.Length;
 			if (length == 0)
@@ -671,43 +665,43 @@ namespace Leguar.TotalJSON
 				throw JsonParseException.CreateWithOptions(StringDecryptor.DecryptString421("") + length + StringDecryptor.DecryptString421(""), options);
 			}
 			JArray result = ParseArray(parser, isTopLevel: true);
-			if (!parser.IsStrictMode())
+			if (!parser.AllowsTrailingText())
 			{
-				PositionalReader positionalReader = parser.GetReader();
-				if (positionalReader.TryReadNonWhitespace(out var ch))
+				PositionalReader reader = parser.GetReader();
+				if (reader.TryReadNonWhitespace(out var ch))
 				{
-					throw JsonParseException.CreateNearReader32(parser);
+					throw JsonParseException.CreateTrailingText(parser);
 				}
 			}
 			return result;
 		}
 
-		internal static JArray ParseArray(ParserFacade reader, bool isTopLevel)
+		internal static JArray ParseArray(ParserFacade parser, bool isTopLevel)
 		{
-			PositionalReader positionalReader = reader.GetReader();
+			PositionalReader reader = parser.GetReader();
 			char ch;
 			if (isTopLevel)
 			{
-				if (!positionalReader.TryReadNonWhitespace(out ch))
+				if (!reader.TryReadNonWhitespace(out ch))
 				{
-					throw JsonParseException.CreateWithReader(StringDecryptor.DecryptString422(""), reader);
+					throw JsonParseException.CreateWithReader(StringDecryptor.DecryptString422(""), parser);
 				}
 				if (ch != '[')
 				{
-					throw JsonParseException.CreateWithReader(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + ch + StringDecryptor.DecryptString422(""), reader);
+					throw JsonParseException.CreateWithReader(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + ch + StringDecryptor.DecryptString422(""), parser);
 				}
 			}
 			JArray jArray = new JArray();
-			ch = positionalReader.ReadNonWhitespace();
+			ch = reader.ReadNonWhitespace();
 			if (ch == ']')
 			{
 				return jArray;
 			}
-			positionalReader.Rewind();
+			reader.Rewind();
 			while (true)
 			{
-				jArray.Add(reader.ww());
-				ch = positionalReader.ReadNonWhitespace();
+				jArray.Add(parser.ParseValue());
+				ch = reader.ReadNonWhitespace();
 				if (ch == ']')
 				{
 					return jArray;
@@ -717,7 +711,7 @@ namespace Leguar.TotalJSON
 					break;
 				}
 			}
-			throw JsonParseException.CreateWithContext(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + ch + StringDecryptor.DecryptString422(""), reader);
+			throw JsonParseException.CreateWithContext(StringDecryptor.DecryptString422("MG52YWxpZCBjaGFyYWN0ZXIgJw==") + ch + StringDecryptor.DecryptString422(""), parser);
 		}
 
 		public static JArray FromObject(object value)
@@ -727,7 +721,7 @@ namespace Leguar.TotalJSON
 
 		public static JArray FromObject(object value, FlagHolder options)
 		{
-			JsonValue jsonValue = ReflectionUtil.wl(value, options);
+			JsonValue jsonValue = ReflectionUtil.FromObject(value, options);
 			if (jsonValue == null)
 			{
 				throw new JsonTypeException(StringDecryptor.DecryptString423(""), value, StringDecryptor.DecryptString423(""));
@@ -752,13 +746,13 @@ namespace Leguar.TotalJSON
 
 		internal override object ConvertTo(Type type, string fullName, ParseOptions options)
 		{
-			Type type2 = _GetGenericType(type);
+			Type elementType = GetElementType(type);
 			if (type.IsArray)
 			{
-				Array array = Array.CreateInstance(type2, Count());
+				Array array = Array.CreateInstance(elementType, Count());
 				for (int i = 0; i < Count(); i++)
 				{
-					array.SetValue(GetItem(i).ConvertTo(type2, fullName + StringDecryptor.DecryptString424("dg==") + i + StringDecryptor.DecryptString424("cA=="), options), i);
+					array.SetValue(GetItem(i).ConvertTo(elementType, fullName + StringDecryptor.DecryptString424("dg==") + i + StringDecryptor.DecryptString424("cA=="), options), i);
 				}
 				return array;
 			}
@@ -770,18 +764,16 @@ namespace Leguar.TotalJSON
 			IList list = (IList)obj;
 			foreach (JsonValue item in items)
 			{
-				list.Add(item.ConvertTo(type2, fullName, options));
+				list.Add(item.ConvertTo(elementType, fullName, options));
 			}
 			return obj;
 		}
 
-		private Type _GetGenericType(Type type)
+		private Type GetElementType(Type type)
 		{
-			Type typeFromHandle = typeof(IList<>);
-			Type[] interfaces = type.GetInterfaces();
-			foreach (Type type2 in interfaces)
+			foreach (Type iface in type.GetInterfaces())
 			{
-				if (type2.IsGenericType && type2.GetGenericTypeDefinition() == typeFromHandle)
+				if (iface.IsGenericType && iface.GetGenericTypeDefinition() == typeof(IList<>))
 				{
 					Type[] genericArguments = type.GetGenericArguments();
 					if (genericArguments.Length > 0)

@@ -88,12 +88,12 @@ namespace Leguar.TotalJSON
 			if (values.Count > 0)
 			{
 				w.AppendCharIndented('{', 1);
-				bool flag = true;
+				bool first = true;
 				foreach (KeyValuePair<string, JsonValue> pair in values)
 				{
-					if (flag)
+					if (first)
 					{
-						flag = false;
+						first = false;
 					}
 					else
 					{
@@ -143,7 +143,7 @@ namespace Leguar.TotalJSON
 				{
 					break;
 				}
-				json.Add(key, parser.ww());
+				json.Add(key, parser.ParseValue());
 				ch = reader.ReadNonWhitespace();
 				if (ch == '}')
 				{

@@ -17,43 +17,43 @@ public class JsonParseException : ArgumentException
 
 	internal static JsonParseException CreateWithOptions(string msg, ExtendedOptions options)
 	{
-		string message = msg + JsonParseException.DescribeOptions(options);
+		string message = msg + DescribeOptions(options);
 		return new JsonParseException(message);
 	}
 
-	internal static JsonParseException CreateWithReader(string msg, ParserFacade reader)
+	internal static JsonParseException CreateWithReader(string msg, ParserFacade parser)
 	{
-		PositionalReader positionalReader = reader.GetReader();
-		string message = msg + StringDecryptor.DecryptString383("hS0g") + positionalReader.DescribePosition() + DescribeReader(reader);
+		PositionalReader reader = parser.GetReader();
+		string message = msg + StringDecryptor.DecryptString383("hS0g") + reader.DescribePosition() + DescribeParser(parser);
 		return new JsonParseException(message);
 	}
 
-	internal static JsonParseException CreateWithContext(string msg, ParserFacade reader)
+	internal static JsonParseException CreateWithContext(string msg, ParserFacade parser)
 	{
-		PositionalReader positionalReader = reader.GetReader();
-		string message = msg + StringDecryptor.DecryptString384("Ui0g") + positionalReader.DescribePosition() + StringDecryptor.DecryptString384("XiBuZWFyOiA=") + positionalReader.GetContextAround(32) + DescribeReader(reader);
+		PositionalReader reader = parser.GetReader();
+		string message = msg + StringDecryptor.DecryptString384("Ui0g") + reader.DescribePosition() + StringDecryptor.DecryptString384("XiBuZWFyOiA=") + reader.GetContextAround(32) + DescribeParser(parser);
 		return new JsonParseException(message);
 	}
 
-	internal static JsonParseException CreateNearReader16(ParserFacade reader)
+	internal static JsonParseException CreateEndOfInput(ParserFacade parser)
 	{
-		PositionalReader positionalReader = reader.GetReader();
-		string message = StringDecryptor.DecryptString385("") + positionalReader.DescribePosition() + StringDecryptor.DecryptString385("QCBuZWFyOiA=") + positionalReader.GetContextAround(16) + DescribeReader(reader);
+		PositionalReader reader = parser.GetReader();
+		string message = StringDecryptor.DecryptString385("") + reader.DescribePosition() + StringDecryptor.DecryptString385("QCBuZWFyOiA=") + reader.GetContextAround(16) + DescribeParser(parser);
 		return new JsonParseException(message);
 	}
 
-	internal static JsonParseException CreateNearReader32(ParserFacade reader)
+	internal static JsonParseException CreateTrailingText(ParserFacade parser)
 	{
-		PositionalReader positionalReader = reader.GetReader();
-		string message = StringDecryptor.DecryptString386("") + positionalReader.DescribePosition() + StringDecryptor.DecryptString386("sSBuZWFyOiA=") + positionalReader.GetContextAround(32) + DescribeReader(reader);
+		PositionalReader reader = parser.GetReader();
+		string message = StringDecryptor.DecryptString386("") + reader.DescribePosition() + StringDecryptor.DecryptString386("sSBuZWFyOiA=") + reader.GetContextAround(32) + DescribeParser(parser);
 		return new JsonParseException(message);
 	}
 
-	private static string DescribeReader(ParserFacade reader)
+	private static string DescribeParser(ParserFacade parser)
 	{
-		if (reader != null)
+		if (parser != null)
 		{
-			return FormatMessage(reader.GetLineSeparator());
+			return FormatMessage(parser.GetDebugId());
 		}
 		return FormatMessage(null);
 	}
@@ -62,13 +62,13 @@ public class JsonParseException : ArgumentException
 	{
 		if (options != null)
 		{
-			return FormatMessage(options.bdf());
+			return FormatMessage(options.GetDebugId());
 		}
 		return FormatMessage(null);
 	}
 
-	internal static string FormatMessage(string optionsString)
+	internal static string FormatMessage(string debugId)
 	{
-		return ReflectionUtil.FormatLabel(optionsString, StringDecryptor.DecryptString387("p2Fyc2U="));
+		return ReflectionUtil.FormatLabel(debugId, StringDecryptor.DecryptString387("p2Fyc2U="));
 	}
 }

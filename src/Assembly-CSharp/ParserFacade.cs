@@ -6,14 +6,14 @@ internal class ParserFacade
     private ExtendedOptions settings;
     private PositionalReader reader;
 
-    internal ParserFacade(string a, ExtendedOptions b)
+    internal ParserFacade(string text, ExtendedOptions options)
     {
-        if (b == null)
+        if (options == null)
         {
-            b = new ExtendedOptions();
+            options = new ExtendedOptions();
         }
-        settings = b;
-        reader = new PositionalReader(a, b.bdb(), this);
+        settings = options;
+        reader = new PositionalReader(text, options.GetStartPosition(), this);
     }
 
     internal PositionalReader GetReader()
@@ -26,68 +26,68 @@ internal class ParserFacade
         return reader.HasNonWhitespace();
     }
 
-    internal string NormalizeLiteral(string a)
+    internal string NormalizeLiteral(string literal)
     {
-        if (settings.bcz())
+        if (settings.NormalizesLiterals())
         {
-            string ag = a.Replace('e', 'E');
-            if (ag.Equals(StringDecryptor.DecryptString365("")))
+            string upper = literal.Replace('e', 'E');
+            if (upper.Equals(StringDecryptor.DecryptString365("")))
             {
                 return StringDecryptor.DecryptString365("");
             }
-            else if (ag.Equals(StringDecryptor.DecryptString365("")))
+            else if (upper.Equals(StringDecryptor.DecryptString365("")))
             {
                 return StringDecryptor.DecryptString365("");
             }
-            else if (ag.Equals(StringDecryptor.DecryptString365("")))
+            else if (upper.Equals(StringDecryptor.DecryptString365("")))
             {
                 return StringDecryptor.DecryptString365("");
             }
-            else if (ag.Equals(StringDecryptor.DecryptString365("")))
+            else if (upper.Equals(StringDecryptor.DecryptString365("")))
             {
                 return StringDecryptor.DecryptString365("");
             }
         }
-        return a;
+        return literal;
     }
 
-    internal bool IsStrictMode()
+    internal bool AllowsTrailingText()
     {
-        return settings.bdd();
+        return settings.AllowsTrailingText();
     }
 
-    internal string GetLineSeparator()
+    internal string GetDebugId()
     {
-        return settings.bdf();
+        return settings.GetDebugId();
     }
 
-    internal JsonValue ww()
+    internal JsonValue ParseValue()
     {
-        char ag = reader.ReadNonWhitespace();
-        if (ag == '{')
+        char ch = reader.ReadNonWhitespace();
+        if (ch == '{')
         {
             return JSON.ParseObject(this);
         }
-        if (ag == '[')
+        if (ch == '[')
         {
             return JArray.ParseArray(this, false);
         }
-        if (ag == '"')
+        if (ch == '"')
         {
             return JString.ParseString(this);
         }
-        if (ag == '-' || (ag >= '0' && ag <= '9'))
+        if (ch == '-' || (ch >= '0' && ch <= '9'))
         {
             reader.Rewind();
             return JNumber.ParseNumber(this);
         }
-        if (ag == 't' || ag == 'f' || ag == 'n')
+        if (ch == 't' || ch == 'f' || ch == 'n')
         {
             reader.Rewind();
-            string ah = ag == 't' ? "true" : ag == 'f' ? "false" : "null";
-            if (reader.ReadExpected(ah))
+            string literal = ch == 't' ? "true" : ch == 'f' ? "false" : "null";
+            if (reader.ReadExpected(literal))
             {
-                return ag == 'n' ? (JsonValue)new JNull() : new JBoolean(ag == 't');
+                return ch == 'n' ? (JsonValue)new JNull() : new JBoolean(ch == 't');
             }
         }
         throw JsonParseException.CreateWithContext("No JSON value starts with " + reader.GetTextFrom(reader.GetPosition() - 1), this);

@@ -13,12 +13,12 @@ internal class PositionalReader
     private int previousLine;
     private int previousColumn;
 
-    internal PositionalReader(string a, int b, ParserFacade c)
+    internal PositionalReader(string text, int start, ParserFacade parser)
     {
-        text = a;
-        length = a.Length;
-        position = b;
-        parser = c;
+        this.text = text;
+        length = text.Length;
+        position = start;
+        this.parser = parser;
         lastChar = '\0';
         line = 1;
         column = 0;
@@ -26,11 +26,9 @@ internal class PositionalReader
 
     internal bool HasNonWhitespace()
     {
-        string ag = text;
-        for (int ah = 0; ah < ag.Length; ah++)
+        foreach (char ch in text)
         {
-            char ai = ag[ah];
-            if (!IsWhitespace(ai))
+            if (!IsWhitespace(ch))
             {
                 return true;
             }
@@ -38,44 +36,44 @@ internal class PositionalReader
         return false;
     }
 
-    internal bool TryReadNonWhitespace(out char a)
+    internal bool TryReadNonWhitespace(out char ch)
     {
         do
         {
             if (position >= length)
             {
-                a = '\0';
+                ch = '\0';
                 return false;
             }
-            a = ReadChar();
-        } while (IsWhitespace(a));
+            ch = ReadChar();
+        } while (IsWhitespace(ch));
         return true;
     }
 
     internal char ReadNonWhitespace()
     {
-        char ag;
+        char ch;
         do
         {
-            ag = ReadChar();
-        } while (IsWhitespace(ag));
-        return ag;
+            ch = ReadChar();
+        } while (IsWhitespace(ch));
+        return ch;
     }
 
     internal char ReadChar()
     {
         if (position >= length)
         {
-            throw JsonParseException.CreateNearReader16(parser);
+            throw JsonParseException.CreateEndOfInput(parser);
         }
         previousLastChar = lastChar;
         previousLine = line;
         previousColumn = column;
-        char ag = text[position];
+        char ch = text[position];
         position++;
-        if (ag == '\n' || ag == '\r')
+        if (ch == '\n' || ch == '\r')
         {
-            if ((ag == '\n' && lastChar != '\r') || (ag == '\r' && lastChar != '\n'))
+            if ((ch == '\n' && lastChar != '\r') || (ch == '\r' && lastChar != '\n'))
             {
                 line++;
                 column = 0;
@@ -85,17 +83,15 @@ internal class PositionalReader
         {
             column++;
         }
-        lastChar = ag;
-        return ag;
+        lastChar = ch;
+        return ch;
     }
 
-    internal bool ReadExpected(string a)
+    internal bool ReadExpected(string expected)
     {
-        string ag = a;
-        for (int ah = 0; ah < ag.Length; ah++)
+        foreach (char ch in expected)
         {
-            char ai = ag[ah];
-            if (ReadChar() != ai)
+            if (ReadChar() != ch)
             {
                 return false;
             }
@@ -116,9 +112,9 @@ internal class PositionalReader
         column = previousColumn;
     }
 
-    internal string GetTextFrom(int a)
+    internal string GetTextFrom(int start)
     {
-        return text.Substring(a, position - a);
+        return text.Substring(start, position - start);
     }
 
     internal string DescribePosition()
@@ -126,37 +122,37 @@ internal class PositionalReader
         return StringDecryptor.DecryptString367("52luZSA=") + line + StringDecryptor.DecryptString367("") + column;
     }
 
-    internal string GetContextAround(int a)
+    internal string GetContextAround(int size)
     {
-        int ag = position - a;
-        if (ag < 0)
+        int start = position - size;
+        if (start < 0)
         {
-            a += ag;
-            ag = 0;
+            size += start;
+            start = 0;
         }
-        if (ag + a > length)
+        if (start + size > length)
         {
-            a = length - ag;
+            size = length - start;
         }
-        if (a == 0)
+        if (size == 0)
         {
             return string.Empty;
         }
-        StringBuilder ah = new StringBuilder();
-        if (ag > 0)
+        StringBuilder context = new StringBuilder();
+        if (start > 0)
         {
-            ah.Append(StringDecryptor.DecryptString368("ti4u"));
+            context.Append(StringDecryptor.DecryptString368("ti4u"));
         }
-        ah.Append(text.Substring(ag, a));
-        if (ag + a < length)
+        context.Append(text.Substring(start, size));
+        if (start + size < length)
         {
-            ah.Append(StringDecryptor.DecryptString368("ti4u"));
+            context.Append(StringDecryptor.DecryptString368("ti4u"));
         }
-        return ah.ToString();
+        return context.ToString();
     }
 
-    private bool IsWhitespace(char a)
+    private bool IsWhitespace(char ch)
     {
-        return a == ' ' || a == '\t' || a == '\n' || a == '\r';
+        return ch == ' ' || ch == '\t' || ch == '\n' || ch == '\r';
     }
 }

@@ -6,7 +6,7 @@ namespace Leguar.TotalJSON
 {
     public class JSONKeyNotFoundException : System.Collections.Generic.KeyNotFoundException
     {
-    	internal JSONKeyNotFoundException(string a) : base(a)
+    	internal JSONKeyNotFoundException(string message) : base(message)
 		{
 		}
 
@@ -22,7 +22,7 @@ namespace Leguar.TotalJSON
 
 public class ReflectionArgumentException : ArgumentException
 {
-	private ReflectionArgumentException(string a) : base(a)
+	private ReflectionArgumentException(string message) : base(message)
 	{
 	}
 
@@ -34,38 +34,38 @@ public class ReflectionArgumentException : ArgumentException
 		}
 	}
 
-	internal static ReflectionArgumentException CreateTypeError(Type a, string b)
+	internal static ReflectionArgumentException CreateTypeError(Type type, string fieldName)
 	{
-		string text = StringDecryptor.DecryptString369("") + a + StringDecryptor.DecryptString369("LQ==") + FieldSuffix(b) + StringDecryptor.DecryptString369("");
+		string text = StringDecryptor.DecryptString369("") + type + StringDecryptor.DecryptString369("LQ==") + FieldSuffix(fieldName) + StringDecryptor.DecryptString369("");
 		return new ReflectionArgumentException(text);
 	}
 
-	internal static ReflectionArgumentException CreateTypeNotSupported(Type a, string b)
+	internal static ReflectionArgumentException CreateTypeNotSupported(Type type, string fieldName)
 	{
-		string text = StringDecryptor.DecryptString370("") + a + StringDecryptor.DecryptString370("xg==") + FieldSuffix(b) + StringDecryptor.DecryptString370("");
+		string text = StringDecryptor.DecryptString370("") + type + StringDecryptor.DecryptString370("xg==") + FieldSuffix(fieldName) + StringDecryptor.DecryptString370("");
 		return new ReflectionArgumentException(text);
 	}
 
-	internal static ReflectionArgumentException CreateConversionError(JsonValue a, Type b, string c)
+	internal static ReflectionArgumentException CreateConversionError(JsonValue value, Type type, string fieldName)
 	{
-		string text = StringDecryptor.DecryptString371("") + a.GetType() + StringDecryptor.DecryptString371("") + b + StringDecryptor.DecryptString371("Sg==") + FieldSuffix(c);
+		string text = StringDecryptor.DecryptString371("") + value.GetType() + StringDecryptor.DecryptString371("") + type + StringDecryptor.DecryptString371("Sg==") + FieldSuffix(fieldName);
 		return new ReflectionArgumentException(text);
 	}
 
-	internal static ReflectionArgumentException CreateFieldNotFound(string a, Type b)
+	internal static ReflectionArgumentException CreateFieldNotFound(string fieldName, Type type)
 	{
-		string text = StringDecryptor.DecryptString372("qWFuJ3QgZmluZCBmaWVsZCBuYW1lZCAn") + a + StringDecryptor.DecryptString372("") + b + StringDecryptor.DecryptString372("");
+		string text = StringDecryptor.DecryptString372("qWFuJ3QgZmluZCBmaWVsZCBuYW1lZCAn") + fieldName + StringDecryptor.DecryptString372("") + type + StringDecryptor.DecryptString372("");
 		return new ReflectionArgumentException(text);
 	}
 
-	internal static ReflectionArgumentException CreateTypeNotFound(Type a)
+	internal static ReflectionArgumentException CreateTypeNotFound(Type type)
 	{
-		string text = StringDecryptor.DecryptString373("") + a + StringDecryptor.DecryptString373("");
+		string text = StringDecryptor.DecryptString373("") + type + StringDecryptor.DecryptString373("");
 		return new ReflectionArgumentException(text);
 	}
 
-	private static string FieldSuffix(string a)
+	private static string FieldSuffix(string fieldName)
 	{
-		return !string.IsNullOrEmpty(a) ? (StringDecryptor.DecryptString374("TyhmaWVsZCAi") + a + StringDecryptor.DecryptString374("TSk=")) : string.Empty;
+		return !string.IsNullOrEmpty(fieldName) ? (StringDecryptor.DecryptString374("TyhmaWVsZCAi") + fieldName + StringDecryptor.DecryptString374("TSk=")) : string.Empty;
 	}
 }

@@ -7,57 +7,57 @@ using Leguar.TotalJSON;
 
 internal class ReflectionUtil
 {
-	internal static bool IsSerializableField(FieldInfo a)
+	internal static bool IsSerializableField(FieldInfo field)
 	{
-		if (a.IsPublic && !a.IsLiteral)
+		if (field.IsPublic && !field.IsLiteral)
 		{
 			return true;
 		}
-		if (a.GetCustomAttributes(typeof(SerializeField), false).Length > 0)
+		if (field.GetCustomAttributes(typeof(SerializeField), false).Length > 0)
 		{
 			return true;
 		}
 		return false;
 	}
 
-	internal static JsonValue wk(object a)
+	internal static JsonValue FromValue(object value)
 	{
-		if (a == null)
+		if (value == null)
 		{
 			return new JNull();
 		}
-		if (a is JsonValue)
+		if (value is JsonValue)
 		{
-			return (JsonValue)a;
+			return (JsonValue)value;
 		}
-		if (a is string)
+		if (value is string)
 		{
-			return new JString((string)a);
+			return new JString((string)value);
 		}
-		if (a is bool)
+		if (value is bool)
 		{
-			return new JBoolean((bool)a);
+			return new JBoolean((bool)value);
 		}
-		if (a is int || a is long || a is float || a is double || a is decimal)
+		if (value is int || value is long || value is float || value is double || value is decimal)
 		{
-			return new JNumber(((IFormattable)a).ToString(null, CultureInfo.InvariantCulture));
+			return new JNumber(((IFormattable)value).ToString(null, CultureInfo.InvariantCulture));
 		}
 		return null;
 	}
 
-	internal static JsonValue wl(object a, FlagHolder b)
+	internal static JsonValue FromObject(object obj, FlagHolder options)
 	{
-		JsonValue value = wk(a);
+		JsonValue value = FromValue(obj);
 		if (value != null)
 		{
 			return value;
 		}
-		if (a is IList)
+		if (obj is IList)
 		{
 			JArray array = new JArray();
-			foreach (object item in (IList)a)
+			foreach (object item in (IList)obj)
 			{
-				JsonValue itemValue = wl(item, b);
+				JsonValue itemValue = FromObject(item, options);
 				if (itemValue == null)
 				{
 					return null;
@@ -66,7 +66,7 @@ internal class ReflectionUtil
 			}
 			return array;
 		}
-		Type type = a.GetType();
+		Type type = obj.GetType();
 		if (type.IsPrimitive || type.IsEnum)
 		{
 			return null;
@@ -76,7 +76,7 @@ internal class ReflectionUtil
 		{
 			if (IsSerializableField(field))
 			{
-				JsonValue fieldValue = wl(field.GetValue(a), b);
+				JsonValue fieldValue = FromObject(field.GetValue(obj), options);
 				if (fieldValue == null)
 				{
 					return null;
@@ -87,56 +87,55 @@ internal class ReflectionUtil
 		return json;
 	}
 
-	internal static string FormatLabel(string a, string b)
+	internal static string FormatLabel(string value, string label)
 	{
-		if (a != null)
+		if (value != null)
 		{
-			return StringDecryptor.DecryptString363("tS0g") + b + StringDecryptor.DecryptString363("") + a + StringDecryptor.DecryptString363("tw==");
+			return StringDecryptor.DecryptString363("tS0g") + label + StringDecryptor.DecryptString363("") + value + StringDecryptor.DecryptString363("tw==");
 		}
 		return string.Empty;
 	}
 
-	internal static string TrimStackTrace(string a)
+	internal static string TrimStackTrace(string stackTrace)
 	{
-		string text = a;
-		bool flag = true;
+		string text = stackTrace;
+		bool untouched = true;
 		for (; ; )
 		{
-			int num = FindLineBreak(text);
-			if (num <= 0)
+			int lineEnd = FindLineBreak(text);
+			if (lineEnd <= 0)
 			{
 				break;
 			}
-			flag = false;
-			if (!IsInternalFrame(text.Substring(0, num)))
+			untouched = false;
+			if (!IsInternalFrame(text.Substring(0, lineEnd)))
 			{
 				return text;
 			}
-			text = text.Substring(num + 1);
+			text = text.Substring(lineEnd + 1);
 		}
-        return flag ? a : text;
+        return untouched ? stackTrace : text;
 	}
 
-	private static int FindLineBreak(string a)
+	private static int FindLineBreak(string text)
 	{
-		int result = a.IndexOf('\n');
-		return result;
+		return text.IndexOf('\n');
 	}
 
-	private static bool IsInternalFrame(string a)
+	private static bool IsInternalFrame(string line)
 	{
-		int num = a.IndexOf(StringDecryptor.DecryptString364(""));
-		if (num < 0)
+		int marker = line.IndexOf(StringDecryptor.DecryptString364(""));
+		if (marker < 0)
 		{
 			return false;
 		}
-		int num2 = a.IndexOf('(');
-		if (num2 > 0 && num2 < num)
+		int paren = line.IndexOf('(');
+		if (paren > 0 && paren < marker)
 		{
 			return false;
 		}
-		int num3 = a.IndexOf('<');
-		if (num3 > 0 && num3 < num)
+		int angle = line.IndexOf('<');
+		if (angle > 0 && angle < marker)
 		{
 			return false;
 		}

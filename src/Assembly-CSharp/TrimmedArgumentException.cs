@@ -2,7 +2,7 @@ using System;
 
 public class TrimmedArgumentException : ArgumentException
 {
-	internal TrimmedArgumentException(string a, string b) : base(a, b)
+	internal TrimmedArgumentException(string message, string paramName) : base(message, paramName)
 	{
 	}
 

@@ -2,7 +2,7 @@ using System;
 
 public class TrimmedArgumentNullException : ArgumentNullException
 {
-	internal TrimmedArgumentNullException(string a, string b) : base(a, b)
+	internal TrimmedArgumentNullException(string paramName, string message) : base(paramName, message)
 	{
 	}
 

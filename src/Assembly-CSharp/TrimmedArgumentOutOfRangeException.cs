@@ -2,7 +2,7 @@ using System;
 
 public class TrimmedArgumentOutOfRangeException : ArgumentOutOfRangeException
 {
-	internal TrimmedArgumentOutOfRangeException(string a, int b, string c) : base(a, b, c)
+	internal TrimmedArgumentOutOfRangeException(string paramName, int actualValue, string message) : base(paramName, actualValue, message)
 	{
 	}
 

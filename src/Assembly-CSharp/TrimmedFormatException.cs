@@ -2,11 +2,11 @@ using System;
 
 public class TrimmedFormatException : FormatException
 {
-	internal TrimmedFormatException(string a, string b) : base(StringDecryptor.DecryptString375("") + a + StringDecryptor.DecryptString375("") + b)
+	internal TrimmedFormatException(string value, string typeName) : base(StringDecryptor.DecryptString375("") + value + StringDecryptor.DecryptString375("") + typeName)
 	{
 	}
 
-	internal TrimmedFormatException(string a) : base(StringDecryptor.DecryptString376("") + a + StringDecryptor.DecryptString376(""))
+	internal TrimmedFormatException(string value) : base(StringDecryptor.DecryptString376("") + value + StringDecryptor.DecryptString376(""))
 	{
 	}
 

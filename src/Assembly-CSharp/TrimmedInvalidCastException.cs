@@ -3,15 +3,15 @@ using Leguar.TotalJSON;
 
 public class TrimmedInvalidCastException : InvalidCastException
 {
-	internal TrimmedInvalidCastException(string a, JsonValue b, string c, string d) : base(StringDecryptor.DecryptString381("") + a + StringDecryptor.DecryptString381("ECB0byA=") + c + StringDecryptor.DecryptString381("") + b.GetType() + d)
+	internal TrimmedInvalidCastException(string key, JsonValue value, string typeName, string suffix) : base(StringDecryptor.DecryptString381("") + key + StringDecryptor.DecryptString381("ECB0byA=") + typeName + StringDecryptor.DecryptString381("") + value.GetType() + suffix)
 	{
 	}
 
-	internal TrimmedInvalidCastException(int a, JsonValue b, string c) : base(StringDecryptor.DecryptString382("") + a + StringDecryptor.DecryptString382("") + c + StringDecryptor.DecryptString382("") + b.GetType())
+	internal TrimmedInvalidCastException(int index, JsonValue value, string typeName) : base(StringDecryptor.DecryptString382("") + index + StringDecryptor.DecryptString382("") + typeName + StringDecryptor.DecryptString382("") + value.GetType())
 	{
 	}
 
-	protected TrimmedInvalidCastException(string a) : base(a)
+	protected TrimmedInvalidCastException(string message) : base(message)
 	{
 	}
 

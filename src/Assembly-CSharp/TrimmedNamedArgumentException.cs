@@ -2,7 +2,7 @@ using System;
 
 public class TrimmedNamedArgumentException : ArgumentException
 {
-	internal TrimmedNamedArgumentException(string a) : base(a, StringDecryptor.DecryptString378("I2V5"))
+	internal TrimmedNamedArgumentException(string message) : base(message, StringDecryptor.DecryptString378("I2V5"))
 	{
 	}
 

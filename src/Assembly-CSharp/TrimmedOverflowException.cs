@@ -2,7 +2,7 @@ using System;
 
 public class TrimmedOverflowException : OverflowException
 {
-	internal TrimmedOverflowException(string a, string b, string c, string d) : base(StringDecryptor.DecryptString377("") + a + StringDecryptor.DecryptString377("") + b + StringDecryptor.DecryptString377("") + c + StringDecryptor.DecryptString377("DS4=") + d + StringDecryptor.DecryptString377("fg=="))
+	internal TrimmedOverflowException(string value, string typeName, string min, string max) : base(StringDecryptor.DecryptString377("") + value + StringDecryptor.DecryptString377("") + typeName + StringDecryptor.DecryptString377("") + min + StringDecryptor.DecryptString377("DS4=") + max + StringDecryptor.DecryptString377("fg=="))
 	{
 	}
 

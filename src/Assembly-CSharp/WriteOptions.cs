@@ -8,29 +8,29 @@ namespace Leguar.TotalJSON
 			Full
 		}
 
-		public bool SortKeys;
+		public bool Pretty;
 
-		internal bool get_SortKeys()
+		internal bool IsPretty()
 		{
-			return SortKeys;
+			return Pretty;
 		}
 
-		internal bool get_EscapeUnicode()
+		internal bool UsesTabs()
 		{
 			return false;
 		}
 
-		internal int get_IndentSize()
+		internal int GetIndentSize()
 		{
 			return 4;
 		}
 
-		internal bool get_PrettyPrint()
+		internal bool IsIndentationOff()
 		{
 			return false;
 		}
 
-		internal FormatMode get_Format()
+		internal FormatMode GetFormat()
 		{
 			return default(FormatMode);
 		}
