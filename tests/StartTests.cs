@@ -97,7 +97,7 @@ public class StartTests
         scene.Do("scan " + host + "|a|b|c|" + host + "|e|42|11-12-2026 10:00");
         scene.Step(1);
         Assert.False(other.Pending());
-        Assert.Equal("http://localhost:9/", GlobalState.AuthToken);
+        Assert.Equal("http://localhost:9/", GlobalState.ServerUrl);
         other.Stop();
     }
 

@@ -105,7 +105,7 @@ public class Scene
 
     public void Start(string serverAddress)
     {
-        GlobalState.AuthToken = serverAddress.EndsWith("/") ? serverAddress : serverAddress + "/";
+        GlobalState.ServerUrl = serverAddress.EndsWith("/") ? serverAddress : serverAddress + "/";
         Manager.Init();
         Scan(false);
         lastFrame = clock.Elapsed.TotalSeconds;

@@ -183,7 +183,7 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator language()
     {
-        string url = GlobalState.AuthToken + StringDecryptor.DecryptString45("");
+        string url = GlobalState.ServerUrl + StringDecryptor.DecryptString45("");
         WWW request = new WWW(url);
         yield return request;
 
@@ -251,10 +251,10 @@ public partial class BingoManager : MonoBehaviour
             ballOrder[i] = i + 1;
         }
         DeviceIdProvider provider = new DeviceIdProvider();
-        GlobalState.Balance = provider.GetDeviceId().Replace(StringDecryptor.DecryptString62("6A=="), string.Empty).Replace(StringDecryptor.DecryptString62("/w=="), string.Empty);
-        Debug.Log(StringDecryptor.DecryptString62("") + GlobalState.Balance);
+        GlobalState.DeviceId = provider.GetDeviceId().Replace(StringDecryptor.DecryptString62("6A=="), string.Empty).Replace(StringDecryptor.DecryptString62("/w=="), string.Empty);
+        Debug.Log(StringDecryptor.DecryptString62("") + GlobalState.DeviceId);
         GlobalState.IsLoggedIn = false;
-        GlobalState.Volume = 0f;
+        GlobalState.Balance = 0f;
         balance = 0f;
         RequestLanguage();
         ShowPurchaseButtons(true);
@@ -772,12 +772,12 @@ public partial class BingoManager : MonoBehaviour
 
     public string BuildAuthQuery()
     {
-        GlobalState.Currency = GlobalState.HashPlain(GlobalState.Nickname + GlobalState.Nonce);
+        GlobalState.PasswordHash = GlobalState.HashPlain(GlobalState.Password + GlobalState.Salt);
         string reseller = PlayerPrefs.GetString(StringDecryptor.DecryptString68("WGV2ZW5kYQ=="), string.Empty);
-        string text = StringDecryptor.DecryptString68("XD0=") + GlobalState.ClientVersion + StringDecryptor.DecryptString68("DHVuPQ==") + GlobalState.User + StringDecryptor.DecryptString68("DHB3PQ==") + GlobalState.Currency + StringDecryptor.DecryptString68("DGRpZD0=") + GlobalState.Balance + StringDecryptor.DecryptString68("DHJ2PQ==") + reseller;
+        string text = StringDecryptor.DecryptString68("XD0=") + GlobalState.ClientVersion + StringDecryptor.DecryptString68("DHVuPQ==") + GlobalState.User + StringDecryptor.DecryptString68("DHB3PQ==") + GlobalState.PasswordHash + StringDecryptor.DecryptString68("DGRpZD0=") + GlobalState.DeviceId + StringDecryptor.DecryptString68("DHJ2PQ==") + reseller;
         if (reseller.Length < 1)
         {
-            text = StringDecryptor.DecryptString68("XD0=") + GlobalState.ClientVersion + StringDecryptor.DecryptString68("DHVuPQ==") + GlobalState.User + StringDecryptor.DecryptString68("DHB3PQ==") + GlobalState.Currency + StringDecryptor.DecryptString68("DGRpZD0=") + GlobalState.Balance;
+            text = StringDecryptor.DecryptString68("XD0=") + GlobalState.ClientVersion + StringDecryptor.DecryptString68("DHVuPQ==") + GlobalState.User + StringDecryptor.DecryptString68("DHB3PQ==") + GlobalState.PasswordHash + StringDecryptor.DecryptString68("DGRpZD0=") + GlobalState.DeviceId;
         }
         return text;
     }
@@ -786,11 +786,11 @@ public partial class BingoManager : MonoBehaviour
     {
         Clube = club;
         DeviceIdProvider provider = new DeviceIdProvider();
-        GlobalState.Balance = provider.GetDeviceId().Replace(StringDecryptor.DecryptString69("rw=="), string.Empty).Replace(StringDecryptor.DecryptString69("uA=="), string.Empty);
-        GlobalState.Nickname = password;
+        GlobalState.DeviceId = provider.GetDeviceId().Replace(StringDecryptor.DecryptString69("rw=="), string.Empty).Replace(StringDecryptor.DecryptString69("uA=="), string.Empty);
+        GlobalState.Password = password;
         GlobalState.User = user;
-        GlobalState.Currency = GlobalState.HashPlain(password + GlobalState.Nonce);
-        loginUrl = GlobalState.AuthToken + StringDecryptor.DecryptString69("") + user + StringDecryptor.DecryptString69("") + GlobalState.Currency + StringDecryptor.DecryptString69("pHY9") + GlobalState.ClientVersion + StringDecryptor.DecryptString69("") + GlobalState.Balance + StringDecryptor.DecryptString69("pHJ2PQ==") + reseller;
+        GlobalState.PasswordHash = GlobalState.HashPlain(password + GlobalState.Salt);
+        loginUrl = GlobalState.ServerUrl + StringDecryptor.DecryptString69("") + user + StringDecryptor.DecryptString69("") + GlobalState.PasswordHash + StringDecryptor.DecryptString69("pHY9") + GlobalState.ClientVersion + StringDecryptor.DecryptString69("") + GlobalState.DeviceId + StringDecryptor.DecryptString69("pHJ2PQ==") + reseller;
 
         StartCoroutine(doLogin());
     }
@@ -824,7 +824,7 @@ public partial class BingoManager : MonoBehaviour
     {
         bool roundClosed = false;
         bool hasBonus = false;
-        string url = GlobalState.AuthToken + StringDecryptor.DecryptString47("") + BuildAuthQuery();
+        string url = GlobalState.ServerUrl + StringDecryptor.DecryptString47("") + BuildAuthQuery();
         Debug.Log(StringDecryptor.DecryptString47(""));
         WWW request = new WWW(url);
         yield return request;
@@ -1302,7 +1302,7 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator replay()
     {
-        string url = GlobalState.AuthToken + StringDecryptor.DecryptString49("") + userNameInput.text;
+        string url = GlobalState.ServerUrl + StringDecryptor.DecryptString49("") + userNameInput.text;
         bool valid = true;
         WWW request = new WWW(url);
         yield return request;
@@ -1554,7 +1554,7 @@ public partial class BingoManager : MonoBehaviour
 
     void RequestCards(string roundId)
     {
-        cardsUrl = GlobalState.AuthToken + StringDecryptor.DecryptString73("") + GlobalState.Language + StringDecryptor.DecryptString73("") + roundId + StringDecryptor.DecryptString73("Gg==") + BuildAuthQuery();
+        cardsUrl = GlobalState.ServerUrl + StringDecryptor.DecryptString73("") + GlobalState.SessionKey + StringDecryptor.DecryptString73("") + roundId + StringDecryptor.DecryptString73("Gg==") + BuildAuthQuery();
         cardsRoundId = roundId;
         StartCoroutine(LoadCards());
     }
@@ -1579,7 +1579,7 @@ public partial class BingoManager : MonoBehaviour
         {
             host = StringDecryptor.DecryptString74("") + host;
         }
-        if (host != GlobalState.AuthToken)
+        if (host != GlobalState.ServerUrl)
         {
             return;
         }
@@ -1611,9 +1611,9 @@ public partial class BingoManager : MonoBehaviour
         {
             reseller = StringDecryptor.DecryptString50("43J2PQ==") + reseller;
         }
-        GlobalState.Nickname = PlayerPrefs.GetString(StringDecryptor.DecryptString50("tmVuaGE="), StringDecryptor.DecryptString50("q29wYXNzeHg="));
-        GlobalState.Currency = GlobalState.HashPlain(GlobalState.Nickname + GlobalState.Nonce);
-        string loginRequestUrl = string.Concat(new string[] { host, StringDecryptor.DecryptString50(""), PlayerPrefs.GetString(StringDecryptor.DecryptString50("qW9naW4="), StringDecryptor.DecryptString50("")), StringDecryptor.DecryptString50("43NpPQ=="), GlobalState.Currency, StringDecryptor.DecryptString50("43Y9"), GlobalState.ClientVersion, StringDecryptor.DecryptString50("42RpZD0="), GlobalState.Balance, reseller });
+        GlobalState.Password = PlayerPrefs.GetString(StringDecryptor.DecryptString50("tmVuaGE="), StringDecryptor.DecryptString50("q29wYXNzeHg="));
+        GlobalState.PasswordHash = GlobalState.HashPlain(GlobalState.Password + GlobalState.Salt);
+        string loginRequestUrl = string.Concat(new string[] { host, StringDecryptor.DecryptString50(""), PlayerPrefs.GetString(StringDecryptor.DecryptString50("qW9naW4="), StringDecryptor.DecryptString50("")), StringDecryptor.DecryptString50("43NpPQ=="), GlobalState.PasswordHash, StringDecryptor.DecryptString50("43Y9"), GlobalState.ClientVersion, StringDecryptor.DecryptString50("42RpZD0="), GlobalState.DeviceId, reseller });
         WWW loginRequest = new WWW(loginRequestUrl);
         yield return loginRequest;
 
@@ -1644,7 +1644,7 @@ public partial class BingoManager : MonoBehaviour
                     GlobalState.UseCache = loginParts[12] == StringDecryptor.DecryptString50("9A==");
                 }
                 loadingScreen.SetActive(GlobalState.UseCache);
-                GlobalState.Language = loginParts[1];
+                GlobalState.SessionKey = loginParts[1];
                 loginPanel.SetActive(false);
                 loginStatusText.text = string.Empty;
                 gamePanel.SetActive(true);
@@ -1654,8 +1654,8 @@ public partial class BingoManager : MonoBehaviour
                 GlobalState.RetryCount = int.Parse(loginParts[7]);
                 GlobalState.Region = loginParts[8];
                 GlobalState.Level = int.Parse(loginParts[9]);
-                GlobalState.Volume = float.Parse(loginParts[3]);
-                balance = GlobalState.Volume;
+                GlobalState.Balance = float.Parse(loginParts[3]);
+                balance = GlobalState.Balance;
                 jackpotText.text = FormatMoney(balance);
                 GlobalState.IsLoggedIn = true;
                 GlobalState.User = PlayerPrefs.GetString(StringDecryptor.DecryptString50("qW9naW4="), string.Empty);
@@ -1677,7 +1677,7 @@ public partial class BingoManager : MonoBehaviour
         }
         else
         {
-            GlobalState.AuthToken = host;
+            GlobalState.ServerUrl = host;
             string drawnCode = string.Empty;
             string response = statusRequest.text.Trim();
             string[] pieces = response.Split(StringDecryptor.DecryptString50("uQ==")[0]);
@@ -1747,7 +1747,7 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator EnterRound(string roundCode)
     {
-        string url = GlobalState.AuthToken + StringDecryptor.DecryptString51("") + roundCode;
+        string url = GlobalState.ServerUrl + StringDecryptor.DecryptString51("") + roundCode;
         bool valid = true;
         WWW request = new WWW(url);
         yield return request;
@@ -2404,11 +2404,6 @@ public partial class BingoManager : MonoBehaviour
         currentScreen = StringDecryptor.DecryptString94("");
     }
 
-    public string GetDeviceId()
-    {
-        return BuildAuthQuery();
-    }
-
     #endregion
 
     #region PURCHASE FLOW
@@ -2416,7 +2411,7 @@ public partial class BingoManager : MonoBehaviour
     IEnumerator confirmaCompra()
     {
         string roundId = roundIdText.text;
-        string url = string.Concat(new string[] { GlobalState.AuthToken, StringDecryptor.DecryptString57(""), purchaseCount.ToString(), StringDecryptor.DecryptString57(""), GlobalState.Language, StringDecryptor.DecryptString57("1HJvZD0="), roundIdValue, StringDecryptor.DecryptString57(""), purchaseCost.ToString(), StringDecryptor.DecryptString57(""), purchaseParamA, StringDecryptor.DecryptString57(""), purchaseParamB, StringDecryptor.DecryptString57("1A=="), BuildAuthQuery() });
+        string url = string.Concat(new string[] { GlobalState.ServerUrl, StringDecryptor.DecryptString57(""), purchaseCount.ToString(), StringDecryptor.DecryptString57(""), GlobalState.SessionKey, StringDecryptor.DecryptString57("1HJvZD0="), roundIdValue, StringDecryptor.DecryptString57(""), purchaseCost.ToString(), StringDecryptor.DecryptString57(""), purchaseParamA, StringDecryptor.DecryptString57(""), purchaseParamB, StringDecryptor.DecryptString57("1A=="), BuildAuthQuery() });
         Debug.Log(StringDecryptor.DecryptString57(""));
         WWW request = new WWW(url);
         yield return request;
@@ -2441,7 +2436,7 @@ public partial class BingoManager : MonoBehaviour
             rewardC = pieces[8];
             ClearCardObjects();
             PopulateCardObjects();
-            WWW balanceRequest = new WWW(string.Concat(new string[] { GlobalState.AuthToken, StringDecryptor.DecryptString57(""), GlobalState.Language, StringDecryptor.DecryptString57("1HZyPQ=="), purchaseCost.ToString(), StringDecryptor.DecryptString57(""), BuildAuthQuery() }));
+            WWW balanceRequest = new WWW(string.Concat(new string[] { GlobalState.ServerUrl, StringDecryptor.DecryptString57(""), GlobalState.SessionKey, StringDecryptor.DecryptString57("1HZyPQ=="), purchaseCost.ToString(), StringDecryptor.DecryptString57(""), BuildAuthQuery() }));
             yield return balanceRequest;
 
             if (balanceRequest.error != null)
@@ -2511,7 +2506,7 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator CompraProgramada()
     {
-        string url = string.Concat(new object[] { GlobalState.AuthToken, StringDecryptor.DecryptString58(""), scheduledCount, StringDecryptor.DecryptString58(""), GlobalState.Language, StringDecryptor.DecryptString58("HXJvZD0="), scheduledRound, StringDecryptor.DecryptString58(""), scheduledCost, StringDecryptor.DecryptString58(""), BuildAuthQuery() });
+        string url = string.Concat(new object[] { GlobalState.ServerUrl, StringDecryptor.DecryptString58(""), scheduledCount, StringDecryptor.DecryptString58(""), GlobalState.SessionKey, StringDecryptor.DecryptString58("HXJvZD0="), scheduledRound, StringDecryptor.DecryptString58(""), scheduledCost, StringDecryptor.DecryptString58(""), BuildAuthQuery() });
         WWW request = new WWW(url);
         yield return request;
 
@@ -2530,7 +2525,7 @@ public partial class BingoManager : MonoBehaviour
         {
             balance = float.Parse(pieces[4]);
             jackpotText.text = FormatMoney(balance);
-            GlobalState.Volume = balance;
+            GlobalState.Balance = balance;
             string[] rows = pieces[5].Split(StringDecryptor.DecryptString58("Gg==")[0]);
             for (int i = 0; i < rows.Length; i++)
             {
@@ -2559,7 +2554,7 @@ public partial class BingoManager : MonoBehaviour
     {
         if (GlobalState.IsLoggedIn)
         {
-            string url = GlobalState.AuthToken + StringDecryptor.DecryptString100("") + GlobalState.Language + StringDecryptor.DecryptString100("dw==") + BuildAuthQuery();
+            string url = GlobalState.ServerUrl + StringDecryptor.DecryptString100("") + GlobalState.SessionKey + StringDecryptor.DecryptString100("dw==") + BuildAuthQuery();
             purchaseDialog.LoadSongs(url);
         }
     }
@@ -2572,7 +2567,7 @@ public partial class BingoManager : MonoBehaviour
     {
         GlobalState.IsLoggedIn = false;
         balance = 0f;
-        GlobalState.Volume = 0f;
+        GlobalState.Balance = 0f;
         jackpotText.text = string.Empty;
         accumulatedPrize = 0f;
         totalPrizeText.text = string.Empty;
@@ -2630,7 +2625,7 @@ public partial class BingoManager : MonoBehaviour
                     }
                     Debug.Log(StringDecryptor.DecryptString59("") + GlobalState.UseCache);
                     loadingScreen.SetActive(GlobalState.UseCache);
-                    GlobalState.Language = pieces[1];
+                    GlobalState.SessionKey = pieces[1];
                     loginPanel.SetActive(false);
                     loginStatusText.text = string.Empty;
                     gamePanel.SetActive(true);
@@ -2642,8 +2637,8 @@ public partial class BingoManager : MonoBehaviour
                     Debug.Log(StringDecryptor.DecryptString59("AG9lZGE6IA==") + pieces[8]);
                     GlobalState.Level = int.Parse(pieces[9]);
                     contagemTempo();
-                    GlobalState.Volume = float.Parse(pieces[3]);
-                    balance = GlobalState.Volume;
+                    GlobalState.Balance = float.Parse(pieces[3]);
+                    balance = GlobalState.Balance;
                     jackpotText.text = FormatMoney(balance);
                     GlobalState.IsLoggedIn = true;
                     StartCoroutine(StringDecryptor.DecryptString59(""));
@@ -2680,14 +2675,14 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator getUserInfo()
     {
-        WWW request = new WWW(GlobalState.AuthToken + StringDecryptor.DecryptString47("") + BuildAuthQuery());
+        WWW request = new WWW(GlobalState.ServerUrl + StringDecryptor.DecryptString47("") + BuildAuthQuery());
         yield return request;
 
         string[] pieces = request.text.Trim().Split(StringDecryptor.DecryptString47("")[0]);
         if (request.error == null && pieces[0] == StringDecryptor.DecryptString47(""))
         {
             balance = float.Parse(pieces[1]);
-            GlobalState.Volume = balance;
+            GlobalState.Balance = balance;
             jackpotText.text = FormatMoney(balance);
         }
     }

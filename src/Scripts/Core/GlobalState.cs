@@ -3,25 +3,25 @@ using System.Text;
 
 public static class GlobalState
 {
-    public static string AuthToken = string.Empty;
+    public static string ServerUrl = string.Empty;
     public static string ClientVersion = StringDecryptor.DecryptString60("");
-    public static string Nonce = StringDecryptor.DecryptString60("");
-    public static string Balance = string.Empty;
-    public static string Currency = string.Empty;
-    public static string Language = string.Empty;
-    public static string Nickname = string.Empty;
+    public static string Salt = StringDecryptor.DecryptString60("");
+    public static string DeviceId = string.Empty;
+    public static string PasswordHash = string.Empty;
+    public static string SessionKey = string.Empty;
+    public static string Password = string.Empty;
     public static string Region = string.Empty;
     public static string User = string.Empty;
     public static bool IsLoggedIn;
     public static bool UseCache;
     public static int Level;
     public static int RetryCount;
-    public static float Volume;
+    public static float Balance;
 
-    public static string HashPlain(string a)
+    public static string HashPlain(string text)
     {
         StringBuilder hash = new StringBuilder();
-        foreach (byte b in MD5.HashData(Encoding.UTF8.GetBytes(a)))
+        foreach (byte b in MD5.HashData(Encoding.UTF8.GetBytes(text)))
         {
             hash.Append(b.ToString("x2"));
         }

@@ -25,7 +25,7 @@ public class ChangePasswordPanel : MonoBehaviour
         NewPasswordInput.enabled = false;
         ConfirmInput.enabled = false;
 
-        if (NameInput.text == GlobalState.Nickname)
+        if (NameInput.text == GlobalState.Password)
         {
             if (NewPasswordInput.text.Length < 6)
             {
@@ -81,7 +81,7 @@ public class ChangePasswordPanel : MonoBehaviour
     IEnumerator trocaSenha()
     {
 
-    string p = GlobalState.AuthToken + StringDecryptor.DecryptString181("") + GlobalState.Language + StringDecryptor.DecryptString181("63NzPQ==") + GlobalState.HashPlain(NewPasswordInput.text + GlobalState.Nonce) + StringDecryptor.DecryptString181("6w==") + Session.GetDeviceId() + StringDecryptor.DecryptString181("629sZD0=") + GlobalState.HashPlain(GlobalState.Nickname + GlobalState.Nonce);
+    string p = GlobalState.ServerUrl + StringDecryptor.DecryptString181("") + GlobalState.SessionKey + StringDecryptor.DecryptString181("63NzPQ==") + GlobalState.HashPlain(NewPasswordInput.text + GlobalState.Salt) + StringDecryptor.DecryptString181("6w==") + Session.BuildAuthQuery() + StringDecryptor.DecryptString181("629sZD0=") + GlobalState.HashPlain(GlobalState.Password + GlobalState.Salt);
 
         WWW ww = new WWW(p);
 
@@ -106,8 +106,8 @@ public class ChangePasswordPanel : MonoBehaviour
             if (fp == StringDecryptor.DecryptString181(""))
             {
 
-                GlobalState.Nickname = NewPasswordInput.text;
-                GlobalState.Currency = GlobalState.HashPlain(GlobalState.Nickname + GlobalState.Nonce);
+                GlobalState.Password = NewPasswordInput.text;
+                GlobalState.PasswordHash = GlobalState.HashPlain(GlobalState.Password + GlobalState.Salt);
                 StatusText.text = StringDecryptor.DecryptString181("");
 
                 yield return new WaitForSeconds(1.0f);
