@@ -17,9 +17,9 @@ public class BingoCardTests
         return card;
     }
 
-    static bool[] NearFullRows(BingoCard c) => new[] { c.PairGroupOneNearFull, c.PairGroupTwoNearFull, c.PairGroupThreeNearFull };
+    static bool[] NearFullRows(BingoCard c) => new[] { c.RowOneNearFull, c.RowTwoNearFull, c.RowThreeNearFull };
 
-    static bool[] FullRows(BingoCard c) => new[] { c.GroupOneFull, c.GroupTwoFull, c.GroupThreeFull };
+    static bool[] FullRows(BingoCard c) => new[] { c.RowOneFull, c.RowTwoFull, c.RowThreeFull };
 
     [Fact]
     public void MarkNumberMarksOnlyItsCell()

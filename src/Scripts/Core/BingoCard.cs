@@ -6,15 +6,15 @@ public class BingoCard : Object
     public int[] CellNumbers = new int[15];
     public bool[] CellMarked = new bool[15];
     public bool EnabledB = true, EnabledC = true;
-    public int Stage, Level, ExtraCount;
+    public int Stage, CardId, Number;
     public string PlayerName, rodada;
 
-    public bool PairGroupOneNearFull { get { return CountMarked(0, 5) >= 4; } }
-    public bool PairGroupTwoNearFull { get { return CountMarked(5, 10) >= 4; } }
-    public bool PairGroupThreeNearFull { get { return CountMarked(10, 15) >= 4; } }
-    public bool GroupOneFull { get { return CountMarked(0, 5) == 5; } }
-    public bool GroupTwoFull { get { return CountMarked(5, 10) == 5; } }
-    public bool GroupThreeFull { get { return CountMarked(10, 15) == 5; } }
+    public bool RowOneNearFull { get { return CountMarked(0, 5) >= 4; } }
+    public bool RowTwoNearFull { get { return CountMarked(5, 10) >= 4; } }
+    public bool RowThreeNearFull { get { return CountMarked(10, 15) >= 4; } }
+    public bool RowOneFull { get { return CountMarked(0, 5) == 5; } }
+    public bool RowTwoFull { get { return CountMarked(5, 10) == 5; } }
+    public bool RowThreeFull { get { return CountMarked(10, 15) == 5; } }
     public bool AllMarked { get { return CountMarked(0, 15) == 15; } }
 
     public void MarkNumber(int number)

@@ -290,8 +290,8 @@ public partial class BingoManager : MonoBehaviour
                 cardObjects.Add(instance);
                 instance.SetActive(true);
                 instance.GetComponent<BingoBoard>().rodada = card.rodada;
-                instance.GetComponent<BingoBoard>().BallCount = card.Level;
-                instance.GetComponent<BingoBoard>().bh.text = StringDecryptor.DecryptString63("UQ==") + card.ExtraCount.ToString() + StringDecryptor.DecryptString63("") + card.Level.ToString() + StringDecryptor.DecryptString63("") + card.rodada;
+                instance.GetComponent<BingoBoard>().BallCount = card.CardId;
+                instance.GetComponent<BingoBoard>().bh.text = StringDecryptor.DecryptString63("UQ==") + card.Number.ToString() + StringDecryptor.DecryptString63("") + card.CardId.ToString() + StringDecryptor.DecryptString63("") + card.rodada;
                 for (int u = 0; u < 15; u++)
                 {
                     instance.GetComponent<BingoBoard>().SetNumber(u, card.CellNumbers[u]);
@@ -369,8 +369,8 @@ public partial class BingoManager : MonoBehaviour
         {
             BingoBoard board = cardObjects[i].GetComponent<BingoBoard>();
             board.Reset();
-            board.BallCount = roundCards[i].Level;
-            board.bh.text = StringDecryptor.DecryptString65("IQ==") + roundCards[i].ExtraCount.ToString() + StringDecryptor.DecryptString65("") + board.BallCount.ToString() + StringDecryptor.DecryptString65("") + board.rodada;
+            board.BallCount = roundCards[i].CardId;
+            board.bh.text = StringDecryptor.DecryptString65("IQ==") + roundCards[i].Number.ToString() + StringDecryptor.DecryptString65("") + board.BallCount.ToString() + StringDecryptor.DecryptString65("") + board.rodada;
             board.bonusEnabledA = !prize1Awarded;
             board.bonusEnabledB = !prize2Awarded;
             board.hasExtra = !prize3Awarded;
@@ -397,7 +397,7 @@ public partial class BingoManager : MonoBehaviour
         for (int u = 0; u < count; u++)
         {
             entries[u] = new RankedEntry();
-            entries[u].SetTitle(playerCards[u].PlayerName.ToUpper() + StringDecryptor.DecryptString65("Tw==") + playerCards[u].Level.ToString());
+            entries[u].SetTitle(playerCards[u].PlayerName.ToUpper() + StringDecryptor.DecryptString65("Tw==") + playerCards[u].CardId.ToString());
             if (currentPrize < 1)
             {
                 entries[u].SetValues(playerCards[u].GetBottomRowNumbers());
@@ -407,7 +407,7 @@ public partial class BingoManager : MonoBehaviour
                     int index = playerCards[u].GetBestLineIndex(currentPrize);
                     string[] results = playerCards[u].GetUnmarkedInGroup(index);
 
-                    if ((currentPrize == -1 && playerCards[u].PairGroupOneNearFull) || (currentPrize == -1 && playerCards[u].PairGroupTwoNearFull) || (currentPrize == -1 && playerCards[u].PairGroupThreeNearFull) || (currentPrize == 0 && playerCards[u].GroupOneFull) || (currentPrize == 0 && playerCards[u].GroupTwoFull) || (currentPrize == 0 && playerCards[u].GroupThreeFull))
+                    if ((currentPrize == -1 && playerCards[u].RowOneNearFull) || (currentPrize == -1 && playerCards[u].RowTwoNearFull) || (currentPrize == -1 && playerCards[u].RowThreeNearFull) || (currentPrize == 0 && playerCards[u].RowOneFull) || (currentPrize == 0 && playerCards[u].RowTwoFull) || (currentPrize == 0 && playerCards[u].RowThreeFull))
                     {
                         string[] results2 = { StringDecryptor.DecryptString65("KQ==") };
                         entries[u].SetValues(results2);
@@ -454,14 +454,14 @@ public partial class BingoManager : MonoBehaviour
         checkingWinners = true;
         foreach (BingoCard card in playerCards)
         {
-            if ((!prize1Awarded && card.PairGroupOneNearFull) || (!prize1Awarded && card.PairGroupTwoNearFull) || (!prize1Awarded && card.PairGroupThreeNearFull))
+            if ((!prize1Awarded && card.RowOneNearFull) || (!prize1Awarded && card.RowTwoNearFull) || (!prize1Awarded && card.RowThreeNearFull))
             {
                 prize1Awarded = true;
                 card.EnabledC = false;
                 hasWinner = true;
                 soundPlayer.PlayChoiceA();
             }
-            if ((!prize2Awarded && card.GroupOneFull) || (!prize2Awarded && card.GroupTwoFull) || (!prize2Awarded && card.GroupThreeFull))
+            if ((!prize2Awarded && card.RowOneFull) || (!prize2Awarded && card.RowTwoFull) || (!prize2Awarded && card.RowThreeFull))
             {
                 prize2Awarded = true;
                 card.EnabledB = false;
@@ -483,14 +483,14 @@ public partial class BingoManager : MonoBehaviour
         {
             if (prizeType == 0)
             {
-                if (card.PairGroupOneNearFull || card.PairGroupTwoNearFull || card.PairGroupThreeNearFull)
+                if (card.RowOneNearFull || card.RowTwoNearFull || card.RowThreeNearFull)
                 {
                     winningCards.Add(card);
                 }
             }
             if (prizeType == 1)
             {
-                if (card.GroupOneFull || card.GroupTwoFull || card.GroupThreeFull)
+                if (card.RowOneFull || card.RowTwoFull || card.RowThreeFull)
                 {
                     winningCards.Add(card);
                 }
@@ -562,18 +562,18 @@ public partial class BingoManager : MonoBehaviour
         {
             winners[w] = new BingoCard();
             winners[w].PlayerName = winningCards[w].PlayerName;
-            winners[w].Level = winningCards[w].Level;
+            winners[w].CardId = winningCards[w].CardId;
             if (prizeType == 0)
             {
-                currentWinnerEntry.GetRowsA().Add(new string[] { winners[w].PlayerName, winners[w].Level.ToString() });
+                currentWinnerEntry.GetRowsA().Add(new string[] { winners[w].PlayerName, winners[w].CardId.ToString() });
             }
             if (prizeType == 1)
             {
-                currentWinnerEntry.GetRowsB().Add(new string[] { winners[w].PlayerName, winners[w].Level.ToString() });
+                currentWinnerEntry.GetRowsB().Add(new string[] { winners[w].PlayerName, winners[w].CardId.ToString() });
             }
             if (prizeType == 2 || prizeType == 3)
             {
-                currentWinnerEntry.GetRowsC().Add(new string[] { winners[w].PlayerName, winners[w].Level.ToString() });
+                currentWinnerEntry.GetRowsC().Add(new string[] { winners[w].PlayerName, winners[w].CardId.ToString() });
             }
             for (int cell = 0; cell < 15; cell++)
             {
@@ -1521,7 +1521,7 @@ public partial class BingoManager : MonoBehaviour
         for (int j = 0; j < cardEntries.Length; j++)
         {
             string[] fields = cardEntries[j].Split(StringDecryptor.DecryptString72("Ew==")[0]);
-            int level = int.Parse(fields[15]);
+            int cardId = int.Parse(fields[15]);
             string name = fields[17];
             BingoCard card = new BingoCard();
             card.CellNumbers = new int[15];
@@ -1530,13 +1530,13 @@ public partial class BingoManager : MonoBehaviour
             {
                 stage = 0;
             }
-            card.ExtraCount = j + 1;
+            card.Number = j + 1;
             for (int k = 0; k < 15; k++)
             {
                 card.CellNumbers[k] = int.Parse(fields[k]);
             }
             card.Stage = stage;
-            card.Level = level;
+            card.CardId = cardId;
             card.PlayerName = name;
             playerCards.Add(card);
         }
@@ -1857,9 +1857,9 @@ public partial class BingoManager : MonoBehaviour
                     int index = roundCards.Count + 1;
                     foreach (BingoCard card in pendingCards)
                     {
-                        card.ExtraCount = index;
+                        card.Number = index;
                         roundCards.Add(card);
-                        cardIds.Add(card.Level);
+                        cardIds.Add(card.CardId);
                         index++;
                     }
                     ClearCardObjects();
@@ -1957,7 +1957,7 @@ public partial class BingoManager : MonoBehaviour
                         int cardId = int.Parse(fields[0]);
                         BingoCard card = new BingoCard();
                         card.CellNumbers = new int[15];
-                        card.ExtraCount = i + 1;
+                        card.Number = i + 1;
                         bool hasRound = false;
 
                         if (fields.Length >= 17)
@@ -1969,7 +1969,7 @@ public partial class BingoManager : MonoBehaviour
                         {
                             card.CellNumbers[g] = int.Parse(fields[g + 1]);
                         }
-                        card.Level = cardId;
+                        card.CardId = cardId;
                         card.PlayerName = StringDecryptor.DecryptString54("mmFydGVsYQ==");
                         if (hasRound && card.rodada == cardsRoundId)
                         {
@@ -1978,7 +1978,7 @@ public partial class BingoManager : MonoBehaviour
                         }
                         else if (hasRound && card.rodada != cardsRoundId)
                         {
-                            Debug.LogError(string.Concat(new object[] { StringDecryptor.DecryptString54("mmFydGVsYTog"), card.Level, StringDecryptor.DecryptString54(""), card.rodada, StringDecryptor.DecryptString54("+WUgbmFvIGE6IA=="), cardsRoundId }));
+                            Debug.LogError(string.Concat(new object[] { StringDecryptor.DecryptString54("mmFydGVsYTog"), card.CardId, StringDecryptor.DecryptString54(""), card.rodada, StringDecryptor.DecryptString54("+WUgbmFvIGE6IA=="), cardsRoundId }));
                         }
                         else if (!hasRound)
                         {
@@ -2001,9 +2001,9 @@ public partial class BingoManager : MonoBehaviour
                 int index = roundCards.Count + 1;
                 foreach (BingoCard card in pendingCards)
                 {
-                    card.ExtraCount = index;
+                    card.Number = index;
                     roundCards.Add(card);
-                    cardIds.Add(card.Level);
+                    cardIds.Add(card.CardId);
                     index++;
                 }
                 ClearCardObjects();
@@ -2016,9 +2016,9 @@ public partial class BingoManager : MonoBehaviour
             int index = roundCards.Count + 1;
             foreach (BingoCard card in pendingCards)
             {
-                card.ExtraCount = index;
+                card.Number = index;
                 roundCards.Add(card);
-                cardIds.Add(card.Level);
+                cardIds.Add(card.CardId);
                 index++;
             }
             ClearCardObjects();

@@ -10,7 +10,7 @@ public class CardEntryView : MonoBehaviour
     {
         gameObject.SetActive(true);
         NameText.text = card.PlayerName;
-        CardText.text = card.Level.ToString();
+        CardText.text = card.CardId.ToString();
         CaptionText.text = caption;
         for (int i = 0; i < 15; i++)
         {
