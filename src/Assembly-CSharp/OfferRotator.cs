@@ -73,9 +73,9 @@ public class OfferRotator : MonoBehaviour
         RoundText.enabled = true;
     }
 
-    public void SetOffers(List<RoundData> a)
+    public void SetOffers(List<RoundData> offers)
     {
-        offers = a;
+        this.offers = offers;
         showOferta();
     }
 

@@ -15,21 +15,21 @@ public class ResultsScreen : MonoBehaviour
         FooterText.text = LanguageStrings.GetPhrase002();
         HeaderText.text = LanguageStrings.GetPhrase046();
 
-        string arnie = Config2.prizeNameC.Replace(StringDecryptor.DecryptString355("NcK6IA=="), string.Empty);
-        string fantasy = Config2.prizeNameB.Replace(StringDecryptor.DecryptString355("NsK6IA=="), string.Empty);
-        string kappa = Config2.prizeNameA.Replace(StringDecryptor.DecryptString355("N8K6IA=="), string.Empty);
+        string prizeC = Config2.prizeNameC.Replace(StringDecryptor.DecryptString355("NcK6IA=="), string.Empty);
+        string prizeB = Config2.prizeNameB.Replace(StringDecryptor.DecryptString355("NsK6IA=="), string.Empty);
+        string prizeA = Config2.prizeNameA.Replace(StringDecryptor.DecryptString355("N8K6IA=="), string.Empty);
 
         LetterRows[0].text = string.Empty;
-        foreach (char num in arnie)
-            LetterRows[0].text += num + StringDecryptor.DecryptString355("Dg==");
+        foreach (char letter in prizeC)
+            LetterRows[0].text += letter + StringDecryptor.DecryptString355("Dg==");
 
         LetterRows[1].text = string.Empty;
-        foreach (char num in fantasy)
-            LetterRows[1].text += num + StringDecryptor.DecryptString355("Dg==");
+        foreach (char letter in prizeB)
+            LetterRows[1].text += letter + StringDecryptor.DecryptString355("Dg==");
 
         LetterRows[2].text = string.Empty;
-        foreach (char num in kappa)
-            LetterRows[2].text += num + StringDecryptor.DecryptString355("Dg==");
+        foreach (char letter in prizeA)
+            LetterRows[2].text += letter + StringDecryptor.DecryptString355("Dg==");
 
         RankText1.text = LanguageStrings.GetOrdinalText(1);
         RankText2.text = LanguageStrings.GetOrdinalText(2);

@@ -36,7 +36,7 @@ public class WinnerBoard : MonoBehaviour
             RightNameTexts[i].text = string.Empty;
         }
 
-        int a = 0;
+        int row = 0;
         
         Winners.Sort((first, second) => second.GetName().CompareTo(first.GetName()));
 
@@ -46,47 +46,47 @@ public class WinnerBoard : MonoBehaviour
 
         if (Winners.Count < RankTexts.Length)
         {
-            foreach (WinnerEntry num in Winners) 
+            foreach (WinnerEntry entry in Winners) 
             {
-                RankTexts[a].text = num.GetName();
-                DataTexts[a].text = num.data;
-                AmountTexts[a].text = num.GetDescription();
+                RankTexts[row].text = entry.GetName();
+                DataTexts[row].text = entry.data;
+                AmountTexts[row].text = entry.GetDescription();
 
-                LeftTexts[a].text = num.GetRowsA()[0][1];
-                MiddleTexts[a].text =  num.GetRowsB()[0][1];
-                RightTexts[a].text = num.GetRowsC()[0][1];
+                LeftTexts[row].text = entry.GetRowsA()[0][1];
+                MiddleTexts[row].text =  entry.GetRowsB()[0][1];
+                RightTexts[row].text = entry.GetRowsC()[0][1];
 
-                LeftNameTexts[a].text = num.GetRowsA()[0][0];
-                MiddleNameTexts[a].text =  num.GetRowsB()[0][0];
-                RightNameTexts[a].text = num.GetRowsC()[0][0];
+                LeftNameTexts[row].text = entry.GetRowsA()[0][0];
+                MiddleNameTexts[row].text =  entry.GetRowsB()[0][0];
+                RightNameTexts[row].text = entry.GetRowsC()[0][0];
 
-                leftIndices[a] = 0;
-                middleIndices[a] = 0;
-                rightIndices[a] = 0;
-                a++;
+                leftIndices[row] = 0;
+                middleIndices[row] = 0;
+                rightIndices[row] = 0;
+                row++;
             }
         }
         else
         {
-            for (int z = 0; z < RankTexts.Length; z++)
+            for (int index = 0; index < RankTexts.Length; index++)
             {
-                var zada = Winners[z];
+                WinnerEntry entry = Winners[index];
 
-                RankTexts[z].text = zada.GetName();
-                DataTexts[z].text = zada.data;
-                AmountTexts[z].text = zada.GetDescription();
+                RankTexts[index].text = entry.GetName();
+                DataTexts[index].text = entry.data;
+                AmountTexts[index].text = entry.GetDescription();
 
-                LeftTexts[z].text = zada.GetRowsA()[0][1];
-                MiddleTexts[z].text = zada.GetRowsB()[0][1];
-                RightTexts[z].text = zada.GetRowsC()[0][1];
+                LeftTexts[index].text = entry.GetRowsA()[0][1];
+                MiddleTexts[index].text = entry.GetRowsB()[0][1];
+                RightTexts[index].text = entry.GetRowsC()[0][1];
 
-                LeftNameTexts[z].text = zada.GetRowsA()[0][0];
-                MiddleNameTexts[z].text = zada.GetRowsB()[0][0];
-                RightNameTexts[z].text = zada.GetRowsC()[0][0];
+                LeftNameTexts[index].text = entry.GetRowsA()[0][0];
+                MiddleNameTexts[index].text = entry.GetRowsB()[0][0];
+                RightNameTexts[index].text = entry.GetRowsC()[0][0];
 
-                leftIndices[z] = 0;
-                middleIndices[z] = 0;
-                rightIndices[z] = 0;
+                leftIndices[index] = 0;
+                middleIndices[index] = 0;
+                rightIndices[index] = 0;
             }
         }
 
@@ -95,67 +95,67 @@ public class WinnerBoard : MonoBehaviour
 
     void proximoGanhador()
     {
-        int a = 0;
+        int row = 0;
 
         if (Winners.Count < RankTexts.Length)
         {
-            foreach (WinnerEntry num in Winners)
+            foreach (WinnerEntry entry in Winners)
             {
-                if (leftIndices[a] + 1 < num.GetRowsA().Count)
-                    leftIndices[a]++;
+                if (leftIndices[row] + 1 < entry.GetRowsA().Count)
+                    leftIndices[row]++;
                 else
-                    leftIndices[a] = 0;
+                    leftIndices[row] = 0;
 
-                if (middleIndices[a] + 1 < num.GetRowsB().Count)
-                    middleIndices[a]++;
+                if (middleIndices[row] + 1 < entry.GetRowsB().Count)
+                    middleIndices[row]++;
                 else
-                    middleIndices[a] = 0;
+                    middleIndices[row] = 0;
 
-                if (rightIndices[a] + 1 < num.GetRowsC().Count)
-                    rightIndices[a]++;
+                if (rightIndices[row] + 1 < entry.GetRowsC().Count)
+                    rightIndices[row]++;
                 else
-                    rightIndices[a] = 0;
+                    rightIndices[row] = 0;
 
-				LeftTexts[a].text = num.GetRowsA()[leftIndices[a]][1];
-                MiddleTexts[a].text = num.GetRowsB()[middleIndices[a]][1];
-                RightTexts[a].text = num.GetRowsC()[rightIndices[a]][1];
+				LeftTexts[row].text = entry.GetRowsA()[leftIndices[row]][1];
+                MiddleTexts[row].text = entry.GetRowsB()[middleIndices[row]][1];
+                RightTexts[row].text = entry.GetRowsC()[rightIndices[row]][1];
 
-                LeftNameTexts[a].text = num.GetRowsA()[leftIndices[a]][0];
-                MiddleNameTexts[a].text = num.GetRowsB()[middleIndices[a]][0];
-                RightNameTexts[a].text = num.GetRowsC()[rightIndices[a]][0];
+                LeftNameTexts[row].text = entry.GetRowsA()[leftIndices[row]][0];
+                MiddleNameTexts[row].text = entry.GetRowsB()[middleIndices[row]][0];
+                RightNameTexts[row].text = entry.GetRowsC()[rightIndices[row]][0];
 
-                a++;
+                row++;
             }
         }
         else
         {
 
-            for (int z = 0; z < RankTexts.Length; z++)
+            for (int index = 0; index < RankTexts.Length; index++)
             {
-                var zada = Winners[z];
+                WinnerEntry entry = Winners[index];
 
-                if (leftIndices[z] + 1 < zada.GetRowsA().Count)
-					leftIndices[z]++;
+                if (leftIndices[index] + 1 < entry.GetRowsA().Count)
+					leftIndices[index]++;
 				else
-					leftIndices[z] = 0;
+					leftIndices[index] = 0;
 
-				if (middleIndices[z] + 1 < zada.GetRowsB().Count)
-					middleIndices[z]++;
+				if (middleIndices[index] + 1 < entry.GetRowsB().Count)
+					middleIndices[index]++;
 				else
-					middleIndices[z] = 0;
+					middleIndices[index] = 0;
 
-				if (rightIndices[z] + 1 < zada.GetRowsC().Count)
-					rightIndices[z]++;
+				if (rightIndices[index] + 1 < entry.GetRowsC().Count)
+					rightIndices[index]++;
 				else
-					rightIndices[z] = 0;
+					rightIndices[index] = 0;
 
-				LeftTexts[z].text = zada.GetRowsA()[leftIndices[z]][1];
-				MiddleTexts[z].text = zada.GetRowsB()[middleIndices[z]][1];
-				RightTexts[z].text = zada.GetRowsC()[rightIndices[z]][1];
+				LeftTexts[index].text = entry.GetRowsA()[leftIndices[index]][1];
+				MiddleTexts[index].text = entry.GetRowsB()[middleIndices[index]][1];
+				RightTexts[index].text = entry.GetRowsC()[rightIndices[index]][1];
 
-				LeftNameTexts[z].text = zada.GetRowsA()[leftIndices[z]][0];
-				MiddleNameTexts[z].text = zada.GetRowsB()[middleIndices[z]][0];
-				RightNameTexts[z].text = zada.GetRowsC()[rightIndices[z]][0];
+				LeftNameTexts[index].text = entry.GetRowsA()[leftIndices[index]][0];
+				MiddleNameTexts[index].text = entry.GetRowsB()[middleIndices[index]][0];
+				RightNameTexts[index].text = entry.GetRowsC()[rightIndices[index]][0];
 			}
         }
     }
@@ -202,9 +202,9 @@ public class WinnerEntry
         return name;
     }
 
-    public void SetName(string a)
+    public void SetName(string value)
     {
-        name = a;
+        name = value;
     }
 
     public string data
@@ -218,9 +218,9 @@ public class WinnerEntry
         return description;
     }
 
-    public void SetDescription(string a)
+    public void SetDescription(string value)
     {
-        description = a;
+        description = value;
     }
 
     public List<string[]> GetRowsA()
@@ -228,9 +228,9 @@ public class WinnerEntry
         return rowsA;
     }
 
-    public void SetRowsA(List<string[]> a)
+    public void SetRowsA(List<string[]> value)
     {
-        rowsA = a;
+        rowsA = value;
     }
 
     public List<string[]> GetRowsB()
@@ -238,9 +238,9 @@ public class WinnerEntry
         return rowsB;
     }
 
-    public void SetRowsB(List<string[]> a)
+    public void SetRowsB(List<string[]> value)
     {
-        rowsB = a;
+        rowsB = value;
     }
 
     public List<string[]> GetRowsC()
@@ -248,8 +248,8 @@ public class WinnerEntry
         return rowsC;
     }
 
-    public void SetRowsC(List<string[]> a)
+    public void SetRowsC(List<string[]> value)
     {
-        rowsC = a;
+        rowsC = value;
     }
 }

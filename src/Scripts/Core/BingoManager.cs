@@ -261,11 +261,11 @@ public partial class BingoManager : MonoBehaviour
         SetMenuButtonsInteractable(false);
     }
 
-    private void SetMenuButtonsInteractable(bool _setActive)
+    private void SetMenuButtonsInteractable(bool interactable)
     {
-        foreach (Button g in menuButtons)
+        foreach (Button button in menuButtons)
         {
-            g.interactable = _setActive;
+            button.interactable = interactable;
         }
     }
 
@@ -648,16 +648,16 @@ public partial class BingoManager : MonoBehaviour
         numberBall.autoMove = false;
     }
 
-    void ShowPurchaseButtons(bool mShow)
+    void ShowPurchaseButtons(bool show)
     {
-        if (mShow && GlobalState.IsLoggedIn)
+        if (show && GlobalState.IsLoggedIn)
         {
             autoModeToggle.gameObject.SetActive(true);
             confirmButton.gameObject.SetActive(true);
             cancelButton.gameObject.SetActive(true);
             replayButton.gameObject.SetActive(true);
         }
-        else if (mShow && !GlobalState.IsLoggedIn)
+        else if (show && !GlobalState.IsLoggedIn)
         {
             autoModeToggle.gameObject.SetActive(true);
             confirmButton.gameObject.SetActive(false);
@@ -1460,10 +1460,10 @@ public partial class BingoManager : MonoBehaviour
         }
     }
 
-    private void OnApplicationPause(bool mPause)
+    private void OnApplicationPause(bool paused)
     {
         Debug.Log(StringDecryptor.DecryptString71("tmF1c291IA=="));
-        if (mPause)
+        if (paused)
         {
             Time.timeScale = 0f;
         }
@@ -2455,8 +2455,8 @@ public partial class BingoManager : MonoBehaviour
 
     public void SelectScheduledItem(SongItem item)
     {
-        float seconds = item.ItemSeconds;
-        Debug.Log(string.Concat(new object[] { StringDecryptor.DecryptString95(""), item.NameText.text, StringDecryptor.DecryptString95(""), item.FirstValueText.text, StringDecryptor.DecryptString95(""), seconds }));
+        float price = item.ItemSeconds;
+        Debug.Log(string.Concat(new object[] { StringDecryptor.DecryptString95(""), item.NameText.text, StringDecryptor.DecryptString95(""), item.FirstValueText.text, StringDecryptor.DecryptString95(""), price }));
         cardPurchaseDialog.SetCardInfo(balance, item.ItemSeconds, item.NameText.text, item.TitleText.text, item.SecondValueText.text, item.ThirdValueText.text, item.FourthValueText.text, true);
         purchaseDialog.gameObject.SetActive(false);
     }
@@ -2555,7 +2555,7 @@ public partial class BingoManager : MonoBehaviour
         if (GlobalState.IsLoggedIn)
         {
             string url = GlobalState.ServerUrl + StringDecryptor.DecryptString100("") + GlobalState.SessionKey + StringDecryptor.DecryptString100("dw==") + BuildAuthQuery();
-            purchaseDialog.LoadSongs(url);
+            purchaseDialog.LoadRounds(url);
         }
     }
 

@@ -13,9 +13,9 @@ public class FantasyConfig
         return text1;
     }
 
-    public void SetText1(string a)
+    public void SetText1(string value)
     {
-        text1 = a;
+        text1 = value;
     }
 
     public string GetText2()
@@ -23,9 +23,9 @@ public class FantasyConfig
         return text2;
     }
 
-    public void SetText2(string a)
+    public void SetText2(string value)
     {
-        text2 = a;
+        text2 = value;
     }
 
     public string GetText3()
@@ -33,8 +33,8 @@ public class FantasyConfig
         return text3;
     }
 
-    public void SetText3(string a)
+    public void SetText3(string value)
     {
-        text3 = a;
+        text3 = value;
     }
 }

@@ -5,9 +5,9 @@ public class MessagePopup : MonoBehaviour
 {
     public Text MessageText;
 
-    public void ShowMessage(string a)
+    public void ShowMessage(string message)
     {
-        MessageText.text = a;
+        MessageText.text = message;
         gameObject.SetActive(true);
     }
 }

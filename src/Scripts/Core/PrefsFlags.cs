@@ -2,8 +2,8 @@ using UnityEngine;
 
 public static class PrefsFlags
 {
-    public static bool GetFlag(string a)
+    public static bool GetFlag(string key)
     {
-        return PlayerPrefs.GetInt(a, 0) == 1;
+        return PlayerPrefs.GetInt(key, 0) == 1;
     }
 }

@@ -9,9 +9,9 @@ public class RankedEntry
         return title;
     }
 
-    public void SetTitle(string a)
+    public void SetTitle(string value)
     {
-        title = a;
+        title = value;
     }
 
     public string[] GetValues()
@@ -19,9 +19,9 @@ public class RankedEntry
         return values;
     }
 
-    public void SetValues(string[] a)
+    public void SetValues(string[] value)
     {
-        values = a;
+        values = value;
     }
 
     public int GetRank()
@@ -29,8 +29,8 @@ public class RankedEntry
         return rank;
     }
 
-    public void SetRank(int a)
+    public void SetRank(int value)
     {
-        rank = a;
+        rank = value;
     }
 }

@@ -8,9 +8,9 @@ public class RoundData
         return label1;
     }
 
-    public void SetLabel1(string a)
+    public void SetLabel1(string value)
     {
-        label1 = a;
+        label1 = value;
     }
 
     public string GetLabel2()
@@ -18,9 +18,9 @@ public class RoundData
         return label2;
     }
 
-    public void SetLabel2(string a)
+    public void SetLabel2(string value)
     {
-        label2 = a;
+        label2 = value;
     }
 
     public string GetLabel3()
@@ -28,9 +28,9 @@ public class RoundData
         return label3;
     }
 
-    public void SetLabel3(string a)
+    public void SetLabel3(string value)
     {
-        label3 = a;
+        label3 = value;
     }
 
     public string GetLabel4()
@@ -38,9 +38,9 @@ public class RoundData
         return label4;
     }
 
-    public void SetLabel4(string a)
+    public void SetLabel4(string value)
     {
-        label4 = a;
+        label4 = value;
     }
 
     public string GetLabel5()
@@ -48,9 +48,9 @@ public class RoundData
         return label5;
     }
 
-    public void SetLabel5(string a)
+    public void SetLabel5(string value)
     {
-        label5 = a;
+        label5 = value;
     }
 
     public string GetLabel6()
@@ -58,13 +58,13 @@ public class RoundData
         return label6;
     }
 
-    public void SetLabel6(string a)
+    public void SetLabel6(string value)
     {
-        label6 = a;
+        label6 = value;
     }
 
-    public void SetLabel7(string a)
+    public void SetLabel7(string value)
     {
-        label7 = a;
+        label7 = value;
     }
 }

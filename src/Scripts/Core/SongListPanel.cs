@@ -10,7 +10,7 @@ public class SongListPanel : MonoBehaviour
 
     List<GameObject> items = new List<GameObject>();
 
-    public void LoadSongs(string url)
+    public void LoadRounds(string url)
     {
         gameObject.SetActive(true);
         StartCoroutine(load(url));

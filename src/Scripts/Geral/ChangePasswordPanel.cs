@@ -42,9 +42,9 @@ public class ChangePasswordPanel : MonoBehaviour
 
 
 
-                foreach (Button b in ButtonsToLock)
+                foreach (Button button in ButtonsToLock)
                 {
-                    b.interactable = false;
+                    button.interactable = false;
                 }
 
 
@@ -81,17 +81,17 @@ public class ChangePasswordPanel : MonoBehaviour
     IEnumerator trocaSenha()
     {
 
-    string p = GlobalState.ServerUrl + StringDecryptor.DecryptString181("") + GlobalState.SessionKey + StringDecryptor.DecryptString181("63NzPQ==") + GlobalState.HashPlain(NewPasswordInput.text + GlobalState.Salt) + StringDecryptor.DecryptString181("6w==") + Session.BuildAuthQuery() + StringDecryptor.DecryptString181("629sZD0=") + GlobalState.HashPlain(GlobalState.Password + GlobalState.Salt);
+    string url = GlobalState.ServerUrl + StringDecryptor.DecryptString181("") + GlobalState.SessionKey + StringDecryptor.DecryptString181("63NzPQ==") + GlobalState.HashPlain(NewPasswordInput.text + GlobalState.Salt) + StringDecryptor.DecryptString181("6w==") + Session.BuildAuthQuery() + StringDecryptor.DecryptString181("629sZD0=") + GlobalState.HashPlain(GlobalState.Password + GlobalState.Salt);
 
-        WWW ww = new WWW(p);
+        WWW request = new WWW(url);
 
-        yield return ww;
+        yield return request;
 
-        Debug.Log(StringDecryptor.DecryptString181("u2Vpbzog") + ww.text);
+        Debug.Log(StringDecryptor.DecryptString181("u2Vpbzog") + request.text);
 
-        if (ww.error != null)
+        if (request.error != null)
         {
-            print(StringDecryptor.DecryptString181("iHJybzo=") + ww.error);
+            print(StringDecryptor.DecryptString181("iHJybzo=") + request.error);
             StatusText.text = StringDecryptor.DecryptString181("");
 
             yield return new WaitForSeconds(1.0f);
@@ -99,11 +99,11 @@ public class ChangePasswordPanel : MonoBehaviour
         }
         else
         {
-            string[] split = ww.text.Trim().Split(StringDecryptor.DecryptString181("sQ==")[0]);
+            string[] split = request.text.Trim().Split(StringDecryptor.DecryptString181("sQ==")[0]);
 
-            string fp = split[0];
+            string status = split[0];
 
-            if (fp == StringDecryptor.DecryptString181(""))
+            if (status == StringDecryptor.DecryptString181(""))
             {
 
                 GlobalState.Password = NewPasswordInput.text;
@@ -141,9 +141,9 @@ public class ChangePasswordPanel : MonoBehaviour
         NewPasswordInput.enabled = true;
         ConfirmInput.enabled = true;
 
-        foreach (Button b in ButtonsToLock)
+        foreach (Button button in ButtonsToLock)
         {
-            b.interactable = true;
+            button.interactable = true;
         }
     }
 

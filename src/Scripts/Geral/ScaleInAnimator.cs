@@ -16,12 +16,12 @@ public class ScaleInAnimator : MonoBehaviour
     IEnumerator backSize()
     {
 
-        float z = 0;
+        float scale = 0;
 
-        while (z < 1.1f)
+        while (scale < 1.1f)
         {
-            z += 0.1f;
-            transform.localScale = new Vector3(z, z, z);
+            scale += 0.1f;
+            transform.localScale = new Vector3(scale, scale, scale);
             transform.Rotate(0f, 0f, -1.5f * RotationSpeed);
 
             yield return new WaitForSeconds(0.0166666666666667f);

@@ -54,46 +54,46 @@ public class BattleIntroPanel : MonoBehaviour
 
     System.Globalization.CultureInfo culture;
 
-    int currentSK;
+    int prizeIndex;
 
     bool _dir = true;
 
-    public void ShowEntries(BingoCard[] estado, int skin, float reservado)
+    public void ShowEntries(BingoCard[] winners, int prizeType, float duration)
     {
         culture = new System.Globalization.CultureInfo(StringDecryptor.DecryptString186(""));
 
-        currentSK = skin;
-        if (currentSK > 2)
+        prizeIndex = prizeType;
+        if (prizeIndex > 2)
         {
-            currentSK = 2;
+            prizeIndex = 2;
         }
-        if (currentSK < 0)
+        if (prizeIndex < 0)
         {
-            currentSK = 0;
+            prizeIndex = 0;
         }
-        SetPortrait(currentSK);
+        SetPortrait(prizeIndex);
 
         gameObject.SetActive(true);
-        remainingSeconds = reservado;
+        remainingSeconds = duration;
         countDown();
 
-        string cl = Caption;
+        string caption = Caption;
 
-        if (estado.Length == 1)
+        if (winners.Length == 1)
         {
             TitleText.text = StringDecryptor.DecryptString186("kCA=") + LanguageStrings.GetPhrase047();
-            FirstEntry.ShowCard(estado[0], cl, reservado);
+            FirstEntry.ShowCard(winners[0], caption, duration);
         }
-        else if (estado.Length == 2)
+        else if (winners.Length == 2)
         {
             TitleText.text = StringDecryptor.DecryptString186("kyA=") + LanguageStrings.GetPhrase048();
 
-            Entries[0].ShowCard(estado[0], cl, reservado);
-            Entries[1].ShowCard(estado[1], cl, reservado);
+            Entries[0].ShowCard(winners[0], caption, duration);
+            Entries[1].ShowCard(winners[1], caption, duration);
         }
         else
         {
-            TitleText.text = estado.Length.ToString() + StringDecryptor.DecryptString186("gQ==") + LanguageStrings.GetPhrase048();
+            TitleText.text = winners.Length.ToString() + StringDecryptor.DecryptString186("gQ==") + LanguageStrings.GetPhrase048();
 
             if (lista.Count > 0)
             {
@@ -107,12 +107,12 @@ public class BattleIntroPanel : MonoBehaviour
 
             ListRoot.SetActive(true);
 
-            foreach (BingoCard e in estado)
+            foreach (BingoCard card in winners)
             {
                 GameObject go = ItemFactory.SpawnChild(SecondEntry.gameObject);
                 go.SetActive(true);
 
-                go.GetComponent<CardEntryView>().ShowCard(e, cl, reservado);
+                go.GetComponent<CardEntryView>().ShowCard(card, caption, duration);
 
                 lista.Add(go);
             }
@@ -120,7 +120,7 @@ public class BattleIntroPanel : MonoBehaviour
             _dir = true;
         }
 
-        Invoke(StringDecryptor.DecryptString186(""), reservado);
+        Invoke(StringDecryptor.DecryptString186(""), duration);
 
     }
 
@@ -137,7 +137,7 @@ public class BattleIntroPanel : MonoBehaviour
         }
         ListRoot.SetActive(false);
 
-        Session.SetPrizeLevel(currentSK);
+        Session.SetPrizeLevel(prizeIndex);
 
         gameObject.SetActive(false);
     }
