@@ -363,7 +363,7 @@ public partial class BingoManager : MonoBehaviour
         }
         roundCards.Sort(CompareCards);
 
-        playerCards = playerCards.OrderByDescending(new Func<BingoCard, int>(CardScore)).ThenByDescending(new Func<BingoCard, int>(CardStage)).ToList();
+        playerCards = playerCards.OrderByDescending(CardScore).ThenByDescending(CardStage).ToList();
 
         for (int i = 0; i < cardObjects.Count; i++)
         {
@@ -993,7 +993,7 @@ public partial class BingoManager : MonoBehaviour
                 bonusEntries.Clear();
                 if (pieces[12].Length > 0)
                 {
-                    string entries = pieces[12].ToString();
+                    string entries = pieces[12];
                     string[] entryList = entries.Split(StringDecryptor.DecryptString47("fQ==")[0]);
                     foreach (string entry in entryList)
                     {
@@ -1189,7 +1189,7 @@ public partial class BingoManager : MonoBehaviour
                 if (pieces[2].Length > 0)
                 {
                     Debug.Log(StringDecryptor.DecryptString47(""));
-                    string entries = pieces[2].ToString();
+                    string entries = pieces[2];
                     string[] entryList = entries.Split(StringDecryptor.DecryptString47("fQ==")[0]);
                     int count = 0;
                     foreach (string entry in entryList)
@@ -1208,7 +1208,7 @@ public partial class BingoManager : MonoBehaviour
                         historyPanel.GetComponent<IdleBase>().SetVisible(true);
                     }
                 }
-                if (pieces.Count() > 5)
+                if (pieces.Length > 5)
                 {
                     float parsed = 0f;
                     if (float.TryParse(pieces[5], out parsed))
@@ -1716,8 +1716,8 @@ public partial class BingoManager : MonoBehaviour
                 TimeSpan remaining = scheduledTime - clockTime;
                 if (remaining.TotalSeconds < 0d)
                 {
-                    connectionManager.RemoveHandler(new VideoBase.ResultHandler(OnConnectionResult));
-                    connectionManager.AddHandler(new VideoBase.ResultHandler(OnConnectionResult));
+                    connectionManager.RemoveHandler(OnConnectionResult);
+                    connectionManager.AddHandler(OnConnectionResult);
                     connectionManager.Show(LanguageStrings.GetPhrase056().Replace(StringDecryptor.DecryptString50("4HI="), roundCode), roundCode, targetUrl);
                 }
                 else
@@ -2072,7 +2072,7 @@ public partial class BingoManager : MonoBehaviour
         currentWinnerEntry.data = date;
         currentWinnerEntry.SetDescription(timeParts[0] + StringDecryptor.DecryptString75("DQ==") + timeParts[1]);
         currentWinnerEntry.SetName(roundIdText.text);
-        finishedPanel.gameObject.SetActive(false);
+        finishedPanel.SetActive(false);
         currentScreen = StringDecryptor.DecryptString75("RG9ydGVpbw==");
         drawPosition = 0;
         lastDrawn = -1;
@@ -2194,7 +2194,7 @@ public partial class BingoManager : MonoBehaviour
         Invoke(StringDecryptor.DecryptString80(""), drawInterval);
         if (drawPosition + 1 == totalDrawNumbers)
         {
-            finishedPanel.gameObject.SetActive(true);
+            finishedPanel.SetActive(true);
             CancelInvoke(StringDecryptor.DecryptString80(""));
             extraPrizeText.enabled = true;
             prizeValueText.enabled = true;
@@ -2782,7 +2782,7 @@ public partial class BingoManager : MonoBehaviour
         }
         if (timerView)
             timerView.SetCounts(ts.Hours, ts.Minutes, ts.Seconds);
-        if (!historyPanel.gameObject.activeSelf && !isReplay && !IsMenuOpen())
+        if (!historyPanel.activeSelf && !isReplay && !IsMenuOpen())
         {
             idleTicks++;
             if (ts.TotalMinutes > 0d && !timerOverlay.gameObject.activeSelf && !isReplay && !replayActive && idleTicks > 59)
