@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 using Leguar.TotalJSON;
 
 namespace Leguar.TotalJSON
@@ -14,7 +13,7 @@ namespace Leguar.TotalJSON
 		{
 			get
 			{
-				return global::ReflectionUtil.TrimStackTrace(base.StackTrace);
+				return ReflectionUtil.TrimStackTrace(base.StackTrace);
 			}
 		}    
     }

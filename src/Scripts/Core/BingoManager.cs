@@ -2189,7 +2189,7 @@ public partial class BingoManager : MonoBehaviour
         currentNumber = int.Parse(step[0]);
         drawnHistory.Add(currentNumber);
         SpawnBall(currentNumber);
-        soundPlayer.PlayLevelClip(currentNumber - 1);
+        soundPlayer.PlayNumberClip(currentNumber - 1);
         drawNumberText.text = (drawPosition + 1).ToString(StringDecryptor.DecryptString80("yzA="));
         Invoke(StringDecryptor.DecryptString80(""), drawInterval);
         if (drawPosition + 1 == totalDrawNumbers)
@@ -2619,7 +2619,7 @@ public partial class BingoManager : MonoBehaviour
                 else
                 {
                     SetMenuButtonsInteractable(true);
-                    if (pieces.Length >= 12 && pieces.Length >= 13)
+                    if (pieces.Length >= 13)
                     {
                         GlobalState.UseCache = pieces[12] == StringDecryptor.DecryptString59("XA==");
                     }
@@ -2760,7 +2760,7 @@ public partial class BingoManager : MonoBehaviour
                 timerOverlay.gameObject.SetActive(true);
                 ballIndicator.SetOverlayFrame(0);
             }
-            timerOverlay.UpdateScore(h, m, s);
+            timerOverlay.UpdateCountdown(h, m, s);
             timerOverlay.SetTexts(roundIdText.text, prizeLabels[0].text, prizeLabels[1].text, prizeLabels[2].text, prizeValueText.text, extraPrizeText.text);
             if (timerView)
                 timerView.deInit();
@@ -2781,7 +2781,7 @@ public partial class BingoManager : MonoBehaviour
             countdownText.text = StringDecryptor.DecryptString102("lA==");
         }
         if (timerView)
-            timerView.SetCounts(ts.Hours, ts.Minutes, ts.Seconds);
+            timerView.SetCountdown(ts.Hours, ts.Minutes, ts.Seconds);
         if (!historyPanel.activeSelf && !isReplay && !IsMenuOpen())
         {
             idleTicks++;

@@ -9,7 +9,7 @@ public class ResultPanel : MonoBehaviour
     public Text TotalText;
     public Text BallsText;
 
-    public void UpdateScore(int h, int m, int s)
+    public void UpdateCountdown(int h, int m, int s)
     {
         CountdownText.text = s.ToString();
     }

@@ -7,7 +7,7 @@ public class SoundPlayer : MonoBehaviour
     public AudioClip IntroClip, OutroClip;
     public int ClipGroup, ClipIndex;
 
-    public void PlayLevelClip(int i)
+    public void PlayNumberClip(int i)
     {
         Play(NumberClips, ClipGroup * 90 + i);
     }

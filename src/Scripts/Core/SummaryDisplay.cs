@@ -21,7 +21,7 @@ public class SummaryDisplay : MonoBehaviour
         Offers.deInit();
     }
 
-    public void SetCounts(int h, int m, int s)
+    public void SetCountdown(int h, int m, int s)
     {
         CountText.text = new TimeSpan(h, m, s).ToString();
     }
