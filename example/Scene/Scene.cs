@@ -73,9 +73,9 @@ public class Scene
         shared[typeof(BingoManager)] = Manager;
         foreach (string entry in Layout)
         {
-            string[] p = entry.Split(':', '@');
-            Type type = Game.GetType(p[0]) ?? typeof(Text).Assembly.GetType("UnityEngine.UI." + p[0], true);
-            GameObject target = Place(entry.Contains(':') ? p[1] : p[0], entry.Contains('@') ? p[p.Length - 1] : null);
+            string[] parts = entry.Split(':', '@');
+            Type type = Game.GetType(parts[0]) ?? typeof(Text).Assembly.GetType("UnityEngine.UI." + parts[0], true);
+            GameObject target = Place(entry.Contains(':') ? parts[1] : parts[0], entry.Contains('@') ? parts[parts.Length - 1] : null);
             if (!shared.ContainsKey(type))
             {
                 Add(target, type, true);
@@ -141,44 +141,44 @@ public class Scene
 
     public void Do(string line)
     {
-        string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        if (w.Length == 0)
+        string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0)
         {
             return;
         }
-        string form = Array.Find(Usage.Split(" | "), u => u.Split(' ')[0] == w[0]);
-        if (form == null || w.Length < form.Split(' ').Length || form.EndsWith("MENU") && !menus.ContainsKey(w[1]))
+        string form = Array.Find(Usage.Split(" | "), u => u.Split(' ')[0] == words[0]);
+        if (form == null || words.Length < form.Split(' ').Length || form.EndsWith("MENU") && !menus.ContainsKey(words[1]))
         {
             Screen.WriteLine("? " + Usage + " (MENU: " + string.Join(", ", menus.Keys) + ")");
             return;
         }
         BingoManager m = Manager;
-        if (w[0] != "wait" && w[0] != "print" && m.historyPanel.activeSelf)
+        if (words[0] != "wait" && words[0] != "print" && m.historyPanel.activeSelf)
         {
             m.timerView.deInit();
             m.historyPanel.GetComponent<IdleBase>().SetVisible(false);
         }
         try
         {
-            switch (w[0])
+            switch (words[0])
             {
                 case "login":
-                    m.Login(w[1], w[2], string.Empty, string.Empty);
+                    m.Login(words[1], words[2], string.Empty, string.Empty);
                     break;
                 case "buy":
                     m.compraCartela();
-                    Confirm(w[1]);
+                    Confirm(words[1]);
                     break;
                 case "scheduled":
                     m.mostraProgramadas();
                     break;
                 case "pick":
-                    m.SelectScheduledItem(Get<SongListPanel>().gameObject.GetComponentsInChildren<SongItem>()[int.Parse(w[1]) - 1]);
-                    Confirm(w[2]);
+                    m.SelectScheduledItem(Get<SongListPanel>().gameObject.GetComponentsInChildren<SongItem>()[int.Parse(words[1]) - 1]);
+                    Confirm(words[2]);
                     break;
                 case "replay":
                     m.onReplay();
-                    m.userNameInput.text = w[1];
+                    m.userNameInput.text = words[1];
                     m.findReplay();
                     break;
                 case "scan":
@@ -187,24 +187,24 @@ public class Scene
                 case "password":
                     m.showSenha();
                     ChangePasswordPanel panel = Get<ChangePasswordPanel>();
-                    panel.NameInput.text = w[1];
-                    panel.NewPasswordInput.text = w[2];
-                    panel.ConfirmInput.text = w[3];
+                    panel.NameInput.text = words[1];
+                    panel.NewPasswordInput.text = words[2];
+                    panel.ConfirmInput.text = words[3];
                     panel.onChangePass();
                     break;
                 case "open":
                 case "close":
-                    (w[0] == "open" ? menus[w[1]].open : menus[w[1]].close)();
+                    (words[0] == "open" ? menus[words[1]].open : menus[words[1]].close)();
                     break;
                 case "logoff":
                     m.logOff();
                     break;
                 case "esc":
                 case "f2":
-                    Input.PressKey(w[0] == "esc" ? KeyCode.Escape : KeyCode.F2);
+                    Input.PressKey(words[0] == "esc" ? KeyCode.Escape : KeyCode.F2);
                     break;
                 case "wait":
-                    Step(float.Parse(w[1]));
+                    Step(float.Parse(words[1]));
                     break;
                 case "print":
                     Print();
