@@ -740,8 +740,7 @@ namespace Leguar.TotalJSON
 
 		public T ToObject<T>(ParseOptions options)
 		{
-			object result = ConvertTo(typeof(T), null, options);
-			return (T)result;
+			return (T)ConvertTo(typeof(T), null, options);
 		}
 
 		internal override object ConvertTo(Type type, string fullName, ParseOptions options)
