@@ -628,14 +628,14 @@ namespace Leguar.TotalJSON
 			return ParseInput(input, null);
 		}
 
-		public static JArray Parse(string input, string options)
+		public static JArray Parse(string input, string debugId)
 		{
 			if (input == null)
 			{
-				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString419(""), StringDecryptor.DecryptString419("") + JsonParseException.FormatMessage(options));
+				throw new TrimmedArgumentNullException(StringDecryptor.DecryptString419(""), StringDecryptor.DecryptString419("") + JsonParseException.FormatMessage(debugId));
 			}
 			ExtendedOptions extendedOptions = new ExtendedOptions();
-			extendedOptions.SetDebugId(options);
+			extendedOptions.SetDebugId(debugId);
 			return ParseInput(input, extendedOptions);
 		}
 

@@ -56,10 +56,10 @@ public class OfferRotator : MonoBehaviour
             colorIndex = 0;
 
         if (Container.activeInHierarchy)
-            StartCoroutine(brisk());
+            StartCoroutine(blinkTitle());
     }
 
-    IEnumerator brisk()
+    IEnumerator blinkTitle()
     {
         for (int i = 0; i < 3; i++)
         {

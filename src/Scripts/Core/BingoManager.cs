@@ -1641,9 +1641,9 @@ public partial class BingoManager : MonoBehaviour
                 SetMenuButtonsInteractable(true);
                 if (loginParts.Length >= 13)
                 {
-                    GlobalState.UseCache = loginParts[12] == StringDecryptor.DecryptString50("9A==");
+                    GlobalState.ShowLoadingScreen = loginParts[12] == StringDecryptor.DecryptString50("9A==");
                 }
-                loadingScreen.SetActive(GlobalState.UseCache);
+                loadingScreen.SetActive(GlobalState.ShowLoadingScreen);
                 GlobalState.SessionKey = loginParts[1];
                 loginPanel.SetActive(false);
                 loginStatusText.text = string.Empty;
@@ -2587,7 +2587,7 @@ public partial class BingoManager : MonoBehaviour
 
     IEnumerator doLogin()
     {
-        GlobalState.UseCache = false;
+        GlobalState.ShowLoadingScreen = false;
         RequestLanguage();
         loginFailed = false;
 
@@ -2621,10 +2621,10 @@ public partial class BingoManager : MonoBehaviour
                     SetMenuButtonsInteractable(true);
                     if (pieces.Length >= 13)
                     {
-                        GlobalState.UseCache = pieces[12] == StringDecryptor.DecryptString59("XA==");
+                        GlobalState.ShowLoadingScreen = pieces[12] == StringDecryptor.DecryptString59("XA==");
                     }
-                    Debug.Log(StringDecryptor.DecryptString59("") + GlobalState.UseCache);
-                    loadingScreen.SetActive(GlobalState.UseCache);
+                    Debug.Log(StringDecryptor.DecryptString59("") + GlobalState.ShowLoadingScreen);
+                    loadingScreen.SetActive(GlobalState.ShowLoadingScreen);
                     GlobalState.SessionKey = pieces[1];
                     loginPanel.SetActive(false);
                     loginStatusText.text = string.Empty;

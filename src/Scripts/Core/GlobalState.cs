@@ -13,7 +13,7 @@ public static class GlobalState
     public static string Region = string.Empty;
     public static string User = string.Empty;
     public static bool IsLoggedIn;
-    public static bool UseCache;
+    public static bool ShowLoadingScreen;
     public static int Level;
     public static int RetryCount;
     public static float Balance;
