@@ -73,7 +73,7 @@ public class StartTests
 
         GameObject ball = scene.Get<ScaleInAnimator>().gameObject;
         ball.SetActive(true);
-        scene.Step(0.05f);
+        scene.Step(Scene.FrameTime);
         Assert.True(ball.transform.localScale.x < 1f);
         scene.Step(1);
         Assert.Equal(1f, ball.transform.localScale.x);
